@@ -141,7 +141,7 @@ namespace FenveTo
         {
             int feedbackCategory = 0;
 
-            if (KcastHelperClass.ConnectionStatus != KcastConnectionStatus.Connected)
+            if (KcastHelperClass.ConnectionStatus != KcastHelperClass.enumConnectionStatus.OK)
             {
                 MessageBox.Show(Resources.Feedback_NoInternet, KcastHelperClass.AssemblyProduct, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;

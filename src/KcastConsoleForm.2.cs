@@ -872,7 +872,7 @@ namespace FenveTo
                     // break ignores the rest.
                     if (notification.Language == registryInfo.Language)
                     {
-                        if (notification.Status == KcastHelperClass.enumKDSNotificationStatus.Enabled)
+                        if (notification.Status == KcastHelperClass.enumStatus.ON)
                         {
                             kcastNotifyIcon.BalloonTipText = notification.Data;
                             // Falls back to the assembly title when the notification has no title

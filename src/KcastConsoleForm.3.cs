@@ -646,9 +646,9 @@ namespace FenveTo
                 }
                 updateChart();
 
-                // Grams for precious metals and pounds for base metals are the units that need no
+                // Ounces for precious metals and pounds for base metals are the units that need no
                 // conversion. Any other choice sets the matching flag.
-                if (registryInfo.PreciousMetalsRegistry.UOM != KcastHelperClass.enumUOMPreciousMetals.gram)
+                if (registryInfo.PreciousMetalsRegistry.UOM != KcastHelperClass.enumUOMPreciousMetals.oz)
                 {
                     currencyPM = true;
                 }

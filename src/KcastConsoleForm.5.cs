@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using FenveTo;
 using FenveTo.Properties;
 using System.Windows.Forms.DataVisualization.Charting;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Globalization;
-using KcastWin7.Objects.KDS;
 
 
 

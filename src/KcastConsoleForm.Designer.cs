@@ -2,6 +2,19 @@ namespace FenveTo
 {
     partial class KcastConsoleForm : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -1388,5 +1401,157 @@ namespace FenveTo
             this.panelCurrencyHeader.PerformLayout();
             this.ResumeLayout(false);
         }
+
+        private System.Windows.Forms.ToolStripMenuItem AUDToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem BRLToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem CADToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem CHFToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem CNYToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem DJIAToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem EURToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem GBPToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem GFMSToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem GOXToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem HKDToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem HUIToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem INRToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem JPYToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem JSEGoldToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem MXNToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem NASDAQToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem NIKKEIToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem NYSEToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem RUBToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem SP500ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem TSXGoldToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem TSXToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem USDIndexToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem XAUToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ZARToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aboutKcastToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aluminumToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bmToolStripMenuItem;
+        private System.Windows.Forms.Button button10Years;
+        private System.Windows.Forms.Button button1Year;
+        private System.Windows.Forms.Button button24hrs;
+        private System.Windows.Forms.Button button30Days;
+        private System.Windows.Forms.Button button3Days;
+        private System.Windows.Forms.Button button5Years;
+        private System.Windows.Forms.Button button60Days;
+        private System.Windows.Forms.Button button6Months;
+        private System.Windows.Forms.Button buttonRefresh;
+        private System.Windows.Forms.ComboBox comboBoxCurrency;
+        private System.Windows.Forms.ComboBox comboBoxUOM_BM;
+        private System.Windows.Forms.ComboBox comboBoxUOM_PM;
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.ToolStripMenuItem copperToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem crudeOilToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem currToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem goldChartToolStripMenuItem;
+        private System.Windows.Forms.CheckBox groupBMIcons;
+        private System.Windows.Forms.CheckBox groupCurrIcons;
+        private System.Windows.Forms.Label groupIconsLabel;
+        private System.Windows.Forms.CheckBox groupOilIcons;
+        private System.Windows.Forms.CheckBox groupPMIcons;
+        private System.Windows.Forms.Panel imageBM;
+        private System.Windows.Forms.Panel imageBMOff;
+        private System.Windows.Forms.Panel imageCurr;
+        private System.Windows.Forms.Panel imageCurrOff;
+        private System.Windows.Forms.PictureBox imageLabelAboutKcast;
+        private System.Windows.Forms.PictureBox imageLabelConfiguration;
+        private System.Windows.Forms.PictureBox imageLabelFeedback;
+        private System.Windows.Forms.PictureBox imageLabelTelbenoServices;
+        private System.Windows.Forms.Panel imageOil;
+        private System.Windows.Forms.Panel imageOilOff;
+        private System.Windows.Forms.Panel imagePM;
+        private System.Windows.Forms.Panel imagePMOff;
+        private System.Windows.Forms.Timer internetConnectionTimer;
+        private System.Windows.Forms.ContextMenuStrip kcastContextMenuStrip;
+        private System.Windows.Forms.NotifyIcon kcastNotifyIcon;
+        private System.Windows.Forms.Label labelAboutKcast;
+        private System.Windows.Forms.Label labelAsk1;
+        private System.Windows.Forms.Label labelAsk2;
+        private System.Windows.Forms.Label labelBM;
+        private System.Windows.Forms.Label labelBMOff;
+        private System.Windows.Forms.Label labelBid1;
+        private System.Windows.Forms.Label labelBid2;
+        private System.Windows.Forms.Label labelBoth;
+        private System.Windows.Forms.Label labelChange;
+        private System.Windows.Forms.Label labelChartDisplayed;
+        private System.Windows.Forms.Label labelConfiguration;
+        private System.Windows.Forms.Label labelCurrUSD;
+        private System.Windows.Forms.Label labelCurrXUSD;
+        private System.Windows.Forms.Label labelCurrencies;
+        private System.Windows.Forms.Label labelCurrenciesOff;
+        private System.Windows.Forms.Label labelDateTime;
+        private System.Windows.Forms.Label labelFeedback;
+        private System.Windows.Forms.Label labelItemName;
+        private System.Windows.Forms.Label labelMarketTime;
+        private System.Windows.Forms.Label labelNoInternet;
+        private System.Windows.Forms.Label labelOilIndices;
+        private System.Windows.Forms.Label labelOilIndicesOff;
+        private System.Windows.Forms.Label labelOilPrice;
+        private System.Windows.Forms.Label labelPM;
+        private System.Windows.Forms.Label labelPMOff;
+        private System.Windows.Forms.Label labelPercentChange;
+        private System.Windows.Forms.Label labelTelbenoServices;
+        private System.Windows.Forms.Label labelUpdateAt;
+        private System.Windows.Forms.Label labelViewTaskbar;
+        private System.Windows.Forms.Label labelXUSD_1;
+        private System.Windows.Forms.Label labelX_1USD;
+        private System.Windows.Forms.ToolStripMenuItem leadToolStripMenuItem;
+        private System.Windows.Forms.LinkLabel linkLabelOnlineStore;
+        private System.Windows.Forms.LinkLabel linkToTelbeno;
+        private System.Windows.Forms.ToolStripMenuItem nickelToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem oilToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem onlineStoreToolStripMenuItem;
+        private System.Windows.Forms.Timer optionalReminderTimer;
+        private System.Windows.Forms.ToolStripMenuItem palladiumChartsToolStripMenuItem;
+        private System.Windows.Forms.Panel panelBMData;
+        private System.Windows.Forms.Panel panelBanner;
+        private System.Windows.Forms.Panel panelBidAsk;
+        private System.Windows.Forms.Panel panelChartPeriods;
+        private System.Windows.Forms.Panel panelCurrData;
+        private System.Windows.Forms.Panel panelCurrencyBidAsk;
+        private System.Windows.Forms.Panel panelCurrencyHeader;
+        private FenveTo.backgroundPanel panelKcastConsole;
+        private System.Windows.Forms.Panel panelMetalHeader;
+        private System.Windows.Forms.Panel panelOilData;
+        private System.Windows.Forms.Panel panelPMData;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pictureBoxChart;
+        private System.Windows.Forms.PictureBox pictureBoxExit;
+        private System.Windows.Forms.PictureBox pictureBoxHelp;
+        private System.Windows.Forms.PictureBox pictureBoxMinimize;
+        private System.Windows.Forms.ToolStripMenuItem platinumChartsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pmToolStripMenuItem;
+        internal System.Windows.Forms.Timer priceUpdateTimer;
+        private System.Windows.Forms.ToolStripMenuItem rhodiumChartsToolStripMenuItem;
+        private System.Windows.Forms.Panel separator0;
+        private System.Windows.Forms.Panel separator1;
+        private System.Windows.Forms.Panel separator2;
+        private System.Windows.Forms.ToolStripMenuItem shutdownKcastToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem silverChartsToolStripMenuItem;
+        private System.Windows.Forms.Panel tabBaseMetals;
+        private System.Windows.Forms.Panel tabCurrencies;
+        private System.Windows.Forms.Panel tabOilIndices;
+        private System.Windows.Forms.Panel tabPreciousMetals;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemConfigureKcast;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFeedback;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemRearrangeIcons;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemReferenceGuide;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemTelbenoProducts;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.ToolTip toolTipText;
+        private System.Windows.Forms.Timer upgradeTimer;
+        private System.Windows.Forms.ToolStripMenuItem uraniumToolStripMenuItem;
+        private System.Windows.Forms.WebBrowser webBrowserFlash1;
+        private System.Windows.Forms.WebBrowser webBrowserFlash2;
+        private System.Windows.Forms.ToolStripMenuItem zincToolStripMenuItem;
     }
 }

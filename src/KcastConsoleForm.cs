@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Threading;
 using System.Media;
 using Microsoft.WindowsAPICodePack.Taskbar;
-using Microsoft.WindowsAPICodePack.Shell;
 using System.ComponentModel;
 using System.Security.Principal;
 
@@ -716,5 +715,29 @@ namespace FenveTo
         /// One icon counter per item type, indexed by the enum value.
         /// </summary>
         private int[] iconsCount = new int[4];
+        private RegistryInfoClass registryInfo;
+        private List<TaskbarForm> taskbarFormList;
+        private List<ItemDetails> PreciousMetalsControlList;
+        private List<ItemDetails> BaseMetalsControlList;
+        private List<ItemDetails> OilIndicesControlList;
+        private List<ItemDetails> CurrenciesControlList;
+        private List<PriceInfoClass> _priceInfoList;
+        private KcastConfigForm configForm;
+        private FeedBackForm frmFeedBackForm;
+        private TelbenoServicesForm frmTelbenoServices;
+        private KcastAboutForm frmAboutKcast;
+        private bool isRearrangeIcon = false;
+        private bool isTimerActive = false;
+        private ItemDetails itemToScrollView;
+        private int reminderTick = 0;
+        private string upgradeVersion = "";
+        /// <summary>
+        /// True above 96 DPI; read by the taskbar and configuration forms for their layout.
+        /// </summary>
+        public bool BigResolution = false;
+        /// <summary>
+        /// Handed to every taskbar form before its update; true suppresses the next flash.
+        /// </summary>
+        public bool FirstFlash = false;
     }
 }

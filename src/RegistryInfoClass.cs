@@ -151,24 +151,24 @@ namespace FenveTo
         switch (_InstallShieldLanguage)
         {
           case "1033": //English
-            language = (int)KcastHelperClass.enumLanguages.ENG;
-            iconColor = (int)KcastHelperClass.enumIconColors.Black;
+            language = (int)KcastHelperClass.enumLanguages.EN;
+            iconColor = (int)KcastHelperClass.enumIconColors.GreenUp;
             break;
           case "3084": //Canadian French
-            language = (int)KcastHelperClass.enumLanguages.QBC;
-            iconColor = (int)KcastHelperClass.enumIconColors.Black;
+            language = (int)KcastHelperClass.enumLanguages.FR;
+            iconColor = (int)KcastHelperClass.enumIconColors.GreenUp;
             break;
           case "2052": //Simplified Chinese
-            language = (int)KcastHelperClass.enumLanguages.CHN;
-            iconColor = (int)KcastHelperClass.enumIconColors.White;
+            language = (int)KcastHelperClass.enumLanguages.CN;
+            iconColor = (int)KcastHelperClass.enumIconColors.RedUp;
             break;
           case "1028": //Traditional Chinese
-            language = (int)KcastHelperClass.enumLanguages.HKG;
-            iconColor = (int)KcastHelperClass.enumIconColors.White;
+            language = (int)KcastHelperClass.enumLanguages.HK;
+            iconColor = (int)KcastHelperClass.enumIconColors.RedUp;
             break;
           default: //System default
-            language = (int)KcastHelperClass.enumLanguages.ENG;
-            iconColor = (int)KcastHelperClass.enumIconColors.Black;
+            language = (int)KcastHelperClass.enumLanguages.EN;
+            iconColor = (int)KcastHelperClass.enumIconColors.GreenUp;
             break;
         }
       }
@@ -179,31 +179,31 @@ namespace FenveTo
         switch (System.Threading.Thread.CurrentThread.CurrentUICulture.ToString())
         {
           case "en-US": //English
-            language = (int)KcastHelperClass.enumLanguages.ENG;
-            iconColor = (int)KcastHelperClass.enumIconColors.Black;
+            language = (int)KcastHelperClass.enumLanguages.EN;
+            iconColor = (int)KcastHelperClass.enumIconColors.GreenUp;
             break;
           case "fr-FR": //Canadian French
-            language = (int)KcastHelperClass.enumLanguages.QBC;
-            iconColor = (int)KcastHelperClass.enumIconColors.Black;
+            language = (int)KcastHelperClass.enumLanguages.FR;
+            iconColor = (int)KcastHelperClass.enumIconColors.GreenUp;
             break;
           case "zh-CN": //Simplified Chinese
-            language = (int)KcastHelperClass.enumLanguages.CHN;
-            iconColor = (int)KcastHelperClass.enumIconColors.White;
+            language = (int)KcastHelperClass.enumLanguages.CN;
+            iconColor = (int)KcastHelperClass.enumIconColors.RedUp;
             break;
           case "zh-HK": //Traditional Chinese
-            language = (int)KcastHelperClass.enumLanguages.HKG;
-            iconColor = (int)KcastHelperClass.enumIconColors.White;
+            language = (int)KcastHelperClass.enumLanguages.HK;
+            iconColor = (int)KcastHelperClass.enumIconColors.RedUp;
             break;
           default: //System default
-            language = (int)KcastHelperClass.enumLanguages.ENG;
-            iconColor = (int)KcastHelperClass.enumIconColors.Black;
+            language = (int)KcastHelperClass.enumLanguages.EN;
+            iconColor = (int)KcastHelperClass.enumIconColors.GreenUp;
             break;
         }
       }
       #endregion
 
-      iconStyle = (int)KcastHelperClass.enumIconStyles.TelbenoIcon;
-      defaultTab = (int)KcastHelperClass.enumItemTypes.PMs;
+      iconStyle = (int)KcastHelperClass.enumIconStyles.Style1;
+      defaultTab = (int)KcastHelperClass.enumItemTypes.PreciousMetals;
     }
     #endregion
 

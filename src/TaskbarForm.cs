@@ -325,11 +325,11 @@ namespace FenveTo
                         this.labelBidText.Text = string.Format("{0} {1} = 1 {2}", _priceInfo.CurrentBid.ToString(_priceInfo.PriceFormatString), _priceInfo.TaskbarTitle, Properties.Resources.Title_USD);
                         this.labelAskText.Text = string.Format("{0} {1} = 1 {2}", _priceInfo.CurrentAsk.ToString(_priceInfo.PriceFormatString), Properties.Resources.Title_USD, _priceInfo.TaskbarTitle);
 						this.labelClickToViewChart.Text = string.Format(Properties.Resources.ToolTip_ViewItemChart, _priceInfo.TaskbarTitle);
-                        // Currencies show only one rate on the icon. Both gives [USD-to-X header,
+                        // Currencies show only one rate on the icon. Bid gives [USD-to-X header,
                         // title, bid], and when icon text is hidden it gives ["", bid]. Ask gives
                         // [title, X-to-USD header, ask], or ["", ask] when hidden. With any other
                         // setting the list keeps only index 0 and displayText stays null.
-                        if (_eBidAsk == KcastHelperClass.enumBidAsk.Both)
+                        if (_eBidAsk == KcastHelperClass.enumBidAsk.Bid)
                         {
                             if (!RegistryInfoClass.Instance.HideIconText)
                             {
