@@ -652,7 +652,15 @@ namespace FenveTo
             // An empty URL, from missing config or an unknown tab, keeps the previous image.
             if (!string.IsNullOrEmpty(chartUrl))
             {
-                pictureBoxChart.ImageLocation = chartUrl;
+                try
+                {
+                    pictureBoxChart.ImageLocation = chartUrl;
+                }
+                catch (NotSupportedException)
+                {
+                    // Mono's PictureBox refuses a new load while the last one is still
+                    // downloading; that load goes on, as .NET's LoadAsync would.
+                }
                 pictureBoxChart.Refresh();
             }
 

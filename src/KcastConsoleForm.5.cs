@@ -140,7 +140,15 @@ namespace FenveTo
             if (!String.IsNullOrEmpty(chartUrl))
             {
                 // Assigning ImageLocation reloads the chart image from the URL.
-                pictureBoxChart.ImageLocation = chartUrl; 
+                try
+                {
+                    pictureBoxChart.ImageLocation = chartUrl;
+                }
+                catch (NotSupportedException)
+                {
+                    // Mono's PictureBox refuses a new load while the last one is still
+                    // downloading; that load goes on, as .NET's LoadAsync would.
+                }
                 pictureBoxChart.Refresh();
             }
 
