@@ -207,6 +207,9 @@ namespace FenveTo
                 {
                     StreamReader marketStatusStream = KcastHelperClass.GetHTTPResponse(string.Concat(RegistryInfoClass.KDS2ConfigInfoClass.Instance.DataUri, "getMarketStatus?apikey=YOUR_API_KEY"));
                     strResponse = marketStatusStream.ReadLine().Trim();
+                    // Closing hands the connection back; an open response holds one of the two
+                    // connections per host.
+                    marketStatusStream.Close();
                     // Only the first line of the response is read. Field 0 is the state and field
                     // 1 the time text. A response with fewer than two comma fields throws and ends
                     // in the catch.

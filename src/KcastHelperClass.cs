@@ -904,8 +904,11 @@ namespace FenveTo
 				{
 					try
 					{
-						String[] strArr = GetHTTPResponse(RegistryInfoClass.KDS2ConfigInfoClass.Instance.DataUri + RefreshRateUri).ReadLine().Split(',');
-						refreshTime = Convert.ToInt32(strArr[1]);
+						using (StreamReader reader = GetHTTPResponse(RegistryInfoClass.KDS2ConfigInfoClass.Instance.DataUri + RefreshRateUri))
+						{
+							String[] strArr = reader.ReadLine().Split(',');
+							refreshTime = Convert.ToInt32(strArr[1]);
+						}
 					}
 					catch (Exception)
 					{

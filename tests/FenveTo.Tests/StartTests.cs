@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace FenveTo.Tests
+{
+    [Collection("Console")]
+    public class StartTests
+    {
+        private readonly ConsoleFixture fx;
+        public StartTests(ConsoleFixture fx) { this.fx = fx; }
+
+        [Fact]
+        public void ConsoleOpensWithItsFourTabsAndRows()
+        {
+            fx.Ui(() =>
+            {
+                Assert.True(fx.Console.Visible);
+                Assert.Equal(5, Private.Get<List<ItemDetails>>(fx.Console, "PreciousMetalsControlList").Count);
+                Assert.Equal(6, Private.Get<Panel>(fx.Console, "panelBMData").Controls.OfType<ItemDetails>().Count());
+                Assert.Equal(14, Private.Get<Panel>(fx.Console, "panelOilData").Controls.OfType<ItemDetails>().Count());
+                Assert.Equal(13, Private.Get<Panel>(fx.Console, "panelCurrData").Controls.OfType<ItemDetails>().Count());
+                foreach (var tab in new[] { "labelPMOff", "labelBMOff", "labelOilIndicesOff", "labelCurrenciesOff" })
+                {
+                    Assert.False(string.IsNullOrEmpty(Private.Get<Label>(fx.Console, tab).Text));
+                }
+            });
+        }
+    }
+}
