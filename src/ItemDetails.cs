@@ -300,10 +300,10 @@ namespace FenveTo
             // linkLabelBuyNow
             // 
             this.linkLabelBuyNow.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.linkLabelBuyNow.AutoSize = true;
             this.linkLabelBuyNow.Font = new System.Drawing.Font("Arial", 7.5F);
-            this.linkLabelBuyNow.Location = new System.Drawing.Point(22, 30);
+            this.linkLabelBuyNow.Location = new System.Drawing.Point(22, 28);
             this.linkLabelBuyNow.Name = "linkLabelBuyNow";
+            this.linkLabelBuyNow.Size = new System.Drawing.Size(80, 14);
             this.linkLabelBuyNow.Text = FenveTo.Properties.Resources.LinkLabel_BuyNow;
             this.linkLabelBuyNow.Visible = false;
             // 

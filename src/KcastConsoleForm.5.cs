@@ -144,10 +144,10 @@ namespace FenveTo
                 {
                     pictureBoxChart.ImageLocation = chartUrl;
                 }
-                catch (NotSupportedException)
+                catch (System.Net.WebException)
                 {
-                    // Mono's PictureBox refuses a new load while the last one is still
-                    // downloading; that load goes on, as .NET's LoadAsync would.
+                    // The chart loads as it is assigned (WaitOnLoad); one that can't be fetched
+                    // leaves the last chart in place.
                 }
                 pictureBoxChart.Refresh();
             }

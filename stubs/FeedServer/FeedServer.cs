@@ -206,8 +206,11 @@ namespace FeedServer
 
         static string Num(double x) { return (Math.Round(x, 6) + 0.0).ToString("0.######", Inv); }
 
+        /// <summary>New York time now, or the fixed time of the "now" setting.</summary>
         static DateTime NewYorkNow()
         {
+            DateTime fixedNow;
+            if (DateTime.TryParse(Setting("now"), Inv, DateTimeStyles.None, out fixedNow)) return fixedNow;
             TimeZoneInfo tz;
             try { tz = TimeZoneInfo.FindSystemTimeZoneById("America/New_York"); }
             catch (Exception) { tz = TimeZoneInfo.FindSystemTimeZoneById("Eastern Standard Time"); }

@@ -15,11 +15,14 @@ namespace FenveTo.Tests
     public sealed class ConsoleFixture : IDisposable
     {
         public KcastConsoleForm Console;
+        public readonly FeedServer Feed = new FeedServer();
         public readonly System.Collections.Generic.List<Exception> UiErrors = new System.Collections.Generic.List<Exception>();
         private readonly Thread uiThread;
 
         public ConsoleFixture()
         {
+            // The start command's setting: every request goes through the stand-in.
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + Feed.Port);
             var shown = new ManualResetEvent(false);
             uiThread = new Thread(() =>
             {
@@ -33,6 +36,21 @@ namespace FenveTo.Tests
             uiThread.IsBackground = true;
             uiThread.Start();
             Assert.True(shown.WaitOne(60000), "the console did not open");
+            // On a first run the program asks the https default data address first, which the
+            // stand-in refuses; its connection timer recovers within 10 s.
+            WaitFor(() => KcastHelperClass.ConnectionStatus == KcastHelperClass.enumConnectionStatus.OK
+                && Private.Get<System.Collections.Generic.List<PriceInfoClass>>(Console, "_priceInfoList")[0].CurrentBid > 0, 40);
+        }
+
+        /// <summary>Polls condition on the UI thread until it holds, failing after seconds.</summary>
+        public void WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!Ui(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting; UI errors: " + string.Join("\n", UiErrors));
+                Thread.Sleep(200);
+            }
         }
 
         /// <summary>Runs f on the UI thread and returns its result.</summary>
@@ -50,6 +68,7 @@ namespace FenveTo.Tests
 
         public void Dispose()
         {
+            Feed.Dispose();
         }
     }
 
