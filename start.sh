@@ -7,8 +7,8 @@ cd "$(dirname "$0")"
 dotnet build src/FenveTo.csproj -nologo -v q >/dev/null
 dotnet build stubs/FeedServer/FeedServer.csproj -nologo -v q >/dev/null
 port=${FEED_PORT:-$(sed -n 's/^port=//p' stubs/FeedServer/feedserver.ini)}
-mono stubs/FeedServer/bin/Debug/net48/FeedServer.exe --port "$port" > /dev/null &
+mono stubs/FeedServer/bin/Debug/net48/FeedServer.exe --port "$port" > /dev/null 2> "${TMPDIR:-/tmp}/feedserver.log" &
 feed=$!
 trap 'kill $feed 2>/dev/null' EXIT
-sleep 1
+for _ in $(seq 50); do (echo > "/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
 MONO_IOMAP=all http_proxy=http://127.0.0.1:$port mono src/bin/Debug/net48/FenveTo.exe
