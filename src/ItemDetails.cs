@@ -258,8 +258,8 @@ namespace FenveTo
 
         /// <summary>
         /// Columns, left to right: name (with the buy link under it), the three icon boxes, bid,
-        /// ask, and the change panel with change over % change. Content is centred in the row's
-        /// height, which the console sets after construction.
+        /// ask, and the change panel with change over % change. Content keeps to the top 40 px; the
+        /// console sets the row's height after construction.
         /// </summary>
         private void InitializeComponent()
         {
@@ -281,7 +281,6 @@ namespace FenveTo
             // 
             // radioButtonItem
             // 
-            this.radioButtonItem.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.radioButtonItem.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
             this.radioButtonItem.Location = new System.Drawing.Point(4, 10);
             this.radioButtonItem.Name = "radioButtonItem";
@@ -299,9 +298,8 @@ namespace FenveTo
             // 
             // linkLabelBuyNow
             // 
-            this.linkLabelBuyNow.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.linkLabelBuyNow.Font = new System.Drawing.Font("Arial", 7.5F);
-            this.linkLabelBuyNow.Location = new System.Drawing.Point(22, 28);
+            this.linkLabelBuyNow.Location = new System.Drawing.Point(22, 32);
             this.linkLabelBuyNow.Name = "linkLabelBuyNow";
             this.linkLabelBuyNow.Size = new System.Drawing.Size(80, 14);
             this.linkLabelBuyNow.Text = FenveTo.Properties.Resources.LinkLabel_BuyNow;
@@ -309,28 +307,24 @@ namespace FenveTo
             // 
             // checkBoxTaskbarIcon1
             // 
-            this.checkBoxTaskbarIcon1.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxTaskbarIcon1.Location = new System.Drawing.Point(170, 12);
             this.checkBoxTaskbarIcon1.Name = "checkBoxTaskbarIcon1";
             this.checkBoxTaskbarIcon1.Size = new System.Drawing.Size(16, 16);
             // 
             // checkBoxTaskbarIcon2
             // 
-            this.checkBoxTaskbarIcon2.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxTaskbarIcon2.Location = new System.Drawing.Point(204, 12);
             this.checkBoxTaskbarIcon2.Name = "checkBoxTaskbarIcon2";
             this.checkBoxTaskbarIcon2.Size = new System.Drawing.Size(16, 16);
             // 
             // checkBoxTaskbarIcon3
             // 
-            this.checkBoxTaskbarIcon3.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.checkBoxTaskbarIcon3.Location = new System.Drawing.Point(238, 12);
             this.checkBoxTaskbarIcon3.Name = "checkBoxTaskbarIcon3";
             this.checkBoxTaskbarIcon3.Size = new System.Drawing.Size(16, 16);
             // 
             // labelBid
             // 
-            this.labelBid.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelBid.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.labelBid.Location = new System.Drawing.Point(268, 10);
             this.labelBid.Name = "labelBid";
@@ -340,7 +334,6 @@ namespace FenveTo
             // 
             // labelAsk
             // 
-            this.labelAsk.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.labelAsk.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.labelAsk.Location = new System.Drawing.Point(362, 10);
             this.labelAsk.Name = "labelAsk";
@@ -350,7 +343,6 @@ namespace FenveTo
             // 
             // panelChange
             // 
-            this.panelChange.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.panelChange.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panelChange.Controls.Add(this.labelChange);
             this.panelChange.Controls.Add(this.labelPercentChange);

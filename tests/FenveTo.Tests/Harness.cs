@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -66,6 +67,26 @@ namespace FenveTo.Tests
             Ui<object>(() => { a(); return null; });
         }
 
+        /// <summary>Starts a on the UI thread without waiting, for what opens a modal dialog.</summary>
+        public void UiLater(Action a)
+        {
+            Console.BeginInvoke(a);
+        }
+
+        /// <summary>Waits for an open form of type T and returns it.</summary>
+        public T WaitForForm<T>() where T : Form
+        {
+            T form = null;
+            WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault()) != null);
+            return form;
+        }
+
+        /// <summary>Shows the console again, as a left click on the tray icon does.</summary>
+        public void RestoreConsole()
+        {
+            Ui(() => Private.Call(Console, "kcastNotifyIcon_MouseClick", Console, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        }
+
         public void Dispose()
         {
             Feed.Dispose();
@@ -94,6 +115,12 @@ namespace FenveTo.Tests
         public static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        /// <summary>Runs a control's Click handlers, as a mouse click does.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
     }
 }

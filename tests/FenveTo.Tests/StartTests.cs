@@ -29,3 +29,44 @@ namespace FenveTo.Tests
         }
     }
 }
+
+namespace FenveTo.Tests
+{
+    [Collection("Console")]
+    public class ExitPictureTests
+    {
+        private readonly ConsoleFixture fx;
+        public ExitPictureTests(ConsoleFixture fx) { this.fx = fx; }
+
+        [Fact]
+        public void ExitPictureShowsTheTipThenHidesTheConsole()
+        {
+            fx.Ui(() => RegistryInfoClass.Instance.ShutdownTip = true);
+            fx.UiLater(() => Private.Click(Private.Get<PictureBox>(fx.Console, "pictureBoxExit")));
+            var tip = fx.WaitForForm<KcastShutdownForm>();
+            fx.Ui(() =>
+            {
+                Assert.Same(fx.Console, tip.KcastConsole);
+                Private.Get<CheckBox>(tip, "checkBoxDontShowAgain").Checked = true;
+                Private.Get<Button>(tip, "okButton").PerformClick();
+            });
+            fx.WaitFor(() => !fx.Console.Visible);
+            Assert.False(fx.Ui(() => RegistryInfoClass.Instance.ShutdownTip));
+            fx.RestoreConsole();
+            Assert.True(fx.Ui(() => fx.Console.Visible));
+        }
+
+        [Fact]
+        public void ExitPictureWithTheTipOffOnlyHidesTheConsole()
+        {
+            fx.Ui(() =>
+            {
+                RegistryInfoClass.Instance.ShutdownTip = false;
+                Private.Click(Private.Get<PictureBox>(fx.Console, "pictureBoxExit"));
+                Assert.False(fx.Console.Visible);
+                Assert.Empty(Application.OpenForms.OfType<KcastShutdownForm>());
+            });
+            fx.RestoreConsole();
+        }
+    }
+}
