@@ -1175,6 +1175,9 @@ namespace FenveTo
 					{
 						sL.Add(reader.ReadLine());
 					}
+					// Closing hands the connection back; an open response holds one of the two
+					// connections per host.
+					reader.Close();
 					
 					if (sL.Count == 0)
 					{

@@ -87,6 +87,17 @@ namespace FenveTo.Tests
             Ui(() => Private.Call(Console, "kcastNotifyIcon_MouseClick", Console, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
         }
 
+        public System.Collections.Generic.List<ItemDetails> Rows(string list)
+        {
+            return Private.Get<System.Collections.Generic.List<ItemDetails>>(Console, list);
+        }
+
+        /// <summary>A price timer tick: prices, market status and banners are fetched again.</summary>
+        public void Tick()
+        {
+            Ui(() => Private.Call(Console, "priceUpdateTimer_Tick", Console, EventArgs.Empty));
+        }
+
         public void Dispose()
         {
             Feed.Dispose();
@@ -115,6 +126,12 @@ namespace FenveTo.Tests
         public static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        /// <summary>The text of a named control inside parent.</summary>
+        public static string Text(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true).Single().Text;
         }
 
         /// <summary>Runs a control's Click handlers, as a mouse click does.</summary>

@@ -11,14 +11,9 @@ namespace FenveTo.Tests
         private readonly ConsoleFixture fx;
         public ItemDetailsTests(ConsoleFixture fx) { this.fx = fx; }
 
-        private static string Text(Control row, string name)
-        {
-            return row.Controls.Find(name, true).Single().Text;
-        }
-
         private List<ItemDetails> Rows(string list)
         {
-            return Private.Get<List<ItemDetails>>(fx.Console, list);
+            return fx.Rows(list);
         }
 
         private TaskbarForm OpenForm(string itemName, KcastHelperClass.enumBidAsk side)
@@ -35,12 +30,14 @@ namespace FenveTo.Tests
                 var price = new PMPriceInfoClass(KcastHelperClass.enumPreciousMetals.pt);
                 price.SetValues(new[] { "PT", "2026-12-14T10:00:00", "1012.5", "1017.25", "-3.5", "-0.34", "1001", "1020" });
                 var row = Rows("PreciousMetalsControlList")[2];
+                var fromFeed = row.PriceInfo;
                 row.PriceInfo = price;
-                Assert.Equal(Properties.Resources.PM_Platinum, Text(row, "radioButtonItem"));
-                Assert.Equal("1012.50", Text(row, "labelBid"));
-                Assert.Equal("1017.25", Text(row, "labelAsk"));
-                Assert.Equal("-3.50", Text(row, "labelChange"));
-                Assert.Equal("-0.34%", Text(row, "labelPercentChange"));
+                Assert.Equal(Properties.Resources.PM_Platinum, Private.Text(row, "radioButtonItem"));
+                Assert.Equal("1012.50", Private.Text(row, "labelBid"));
+                Assert.Equal("1017.25", Private.Text(row, "labelAsk"));
+                Assert.Equal("-3.50", Private.Text(row, "labelChange"));
+                Assert.Equal("-0.34%", Private.Text(row, "labelPercentChange"));
+                row.PriceInfo = fromFeed;
             });
         }
 
