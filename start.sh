@@ -11,4 +11,4 @@ mono stubs/FeedServer/bin/Debug/net48/FeedServer.exe --port "$port" > /dev/null 
 feed=$!
 trap 'kill $feed 2>/dev/null' EXIT
 for _ in $(seq 50); do (echo > "/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
-MONO_IOMAP=all http_proxy=http://127.0.0.1:$port mono src/bin/Debug/net48/FenveTo.exe
+TZDIR="$PWD/stubs/zoneinfo" MONO_IOMAP=all http_proxy=http://127.0.0.1:$port mono src/bin/Debug/net48/FenveTo.exe
