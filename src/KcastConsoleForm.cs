@@ -195,9 +195,9 @@ namespace FenveTo
                 // refresh.
                 registryInfo.CurrentTab = KcastHelperClass.enumItemTypes.PreciousMetals;
                 registryInfo.PreciousMetalsRegistry.Item = value;
-                setKcastConsoleFormControls();
                 // reset value since we are opening the console form
                 isConsoleDisplayed = true;
+                setKcastConsoleFormControls();
             }
         }
         public KcastHelperClass.enumBaseMetals SelectedBaseMetals
@@ -207,9 +207,9 @@ namespace FenveTo
             {
                 registryInfo.CurrentTab = KcastHelperClass.enumItemTypes.BaseMetals;
                 registryInfo.BaseMetalsRegistry.Item = value;
-                setKcastConsoleFormControls();
                 // reset value since we are opening the console form
                 isConsoleDisplayed = true;
+                setKcastConsoleFormControls();
             }
         }
         public KcastHelperClass.enumOilIndices SelectedOilIndices
@@ -220,9 +220,9 @@ namespace FenveTo
                 // The returned control is kept in itemToScrollView for PanelScrollIntoView to use.
                 registryInfo.CurrentTab = KcastHelperClass.enumItemTypes.OilIndices;
                 registryInfo.OilIndicesRegistry.Item = value;
-                itemToScrollView = setKcastConsoleFormControls();
                 // reset value since we are opening the console form
                 isConsoleDisplayed = true;
+                itemToScrollView = setKcastConsoleFormControls();
             }
         }
         public KcastHelperClass.enumCurrencies SelectedCurrencies
@@ -232,9 +232,9 @@ namespace FenveTo
             {
                 registryInfo.CurrentTab = KcastHelperClass.enumItemTypes.Currencies;
                 registryInfo.CurrenciesRegistry.Item = value;
-                itemToScrollView = setKcastConsoleFormControls();
                 // reset value since we are opening the console form
                 isConsoleDisplayed = true;
+                itemToScrollView = setKcastConsoleFormControls();
             }
         }
         #endregion

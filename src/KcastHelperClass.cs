@@ -1259,6 +1259,7 @@ namespace FenveTo
 								try
 								{
 									RegistryInfoClass.KDS2ConfigInfoClass.Instance.BannerData = new List<string>();
+									RegistryInfoClass.KDS2ConfigInfoClass.Instance.BannerSpots = new List<KDSBannerInfo>();
 									//skip the line after [Banners]
 									i++;
 									while( strElements[++i].ToString() != "[Update]")
@@ -1283,6 +1284,7 @@ namespace FenveTo
 								try
 								{
 									RegistryInfoClass.KDS2ConfigInfoClass.Instance.NotificationData = new List<string>();
+									RegistryInfoClass.KDS2ConfigInfoClass.Instance.Notification = new List<KDSNotificationInfo>();
 									while (++i < strElements.Length && !String.IsNullOrEmpty(strElements[i]))
 									{
 										//collect raw data for exportin

@@ -1186,7 +1186,7 @@ namespace FenveTo
         try
         {
           // This write order matches the positions the constructor reads by index.
-          data.Append(refreshRate);
+          data.Append(refreshRate / 1000); // stored in seconds, as the constructor reads it
           data.Append(ConfigDelimeter);
           data.Append(chartsUri);
           data.Append(ConfigDelimeter);
