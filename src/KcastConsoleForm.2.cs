@@ -637,19 +637,11 @@ namespace FenveTo
         }
 
         /// <summary>
-        /// This method is called to construct the URL of the Chart to be displayed in the Kcast Console.
-        /// After constructing the URL, the URL will be assigned to the ImageLocation of the PictureBox which is
-        /// responsible for displaying the chart.
+        /// Assigning ImageLocation reloads the chart image from chartUrl. An empty URL, from missing
+        /// config or an unknown tab, keeps the previous image.
         /// </summary>
-        private void updateChart()
+        private void loadChart()
         {
-            // Nothing is touched until the console has been displayed.
-            if (!isConsoleDisplayed)
-            {
-                return;
-            }
-            chartUrl = getChartUrl();
-            // An empty URL, from missing config or an unknown tab, keeps the previous image.
             if (!string.IsNullOrEmpty(chartUrl))
             {
                 try
@@ -663,6 +655,22 @@ namespace FenveTo
                 }
                 pictureBoxChart.Refresh();
             }
+        }
+
+        /// <summary>
+        /// This method is called to construct the URL of the Chart to be displayed in the Kcast Console.
+        /// After constructing the URL, the URL will be assigned to the ImageLocation of the PictureBox which is
+        /// responsible for displaying the chart.
+        /// </summary>
+        private void updateChart()
+        {
+            // Nothing is touched until the console has been displayed.
+            if (!isConsoleDisplayed)
+            {
+                return;
+            }
+            chartUrl = getChartUrl();
+            loadChart();
 
             // The chart and banner are shown only while the connection is OK. Otherwise the label
             // explains why.

@@ -137,20 +137,7 @@ namespace FenveTo
                 return;
             }
 
-            if (!String.IsNullOrEmpty(chartUrl))
-            {
-                // Assigning ImageLocation reloads the chart image from the URL.
-                try
-                {
-                    pictureBoxChart.ImageLocation = chartUrl;
-                }
-                catch (System.Net.WebException)
-                {
-                    // The chart loads as it is assigned (WaitOnLoad); one that can't be fetched
-                    // leaves the last chart in place.
-                }
-                pictureBoxChart.Refresh();
-            }
+            loadChart();
 
             refreshBanners();
         }
