@@ -33,6 +33,7 @@ namespace FenveTo
             // swapping the image again.
             if (!isTimerActive)
             {
+                refreshTimer.Tick -= new EventHandler(timerEventProcessor);
                 refreshTimer.Tick += new EventHandler(timerEventProcessor);
                 buttonRefresh.Image = Resources.loading2;
                 isTimerActive = true;
@@ -701,7 +702,7 @@ namespace FenveTo
                         {
                             if (tmpTaskbarForm == null || tmpTaskbarForm.IsDisposed)
                             {
-                                return;
+                                continue;
                             }
                             foreach (PriceInfoClass tmpPriceInfo in this._priceInfoList)
                             {

@@ -359,11 +359,11 @@ namespace FenveTo
         {
             CultureInfo c = CultureInfo.InvariantCulture;
             var dataArr = value;
-            // The timestamp is parsed with the current culture, while the numbers below use the
-            // invariant culture. Element 0 is never read here. A null array throws
-            // NullReferenceException, which is why the overrides only call this when value is not
-            // null.
-            timestamp = DateTime.Parse(dataArr[1]);
+            // The timestamp and the numbers below are parsed with the invariant culture, as the
+            // feed writes them whatever the machine's regional settings. Element 0 is never read
+            // here. A null array throws NullReferenceException, which is why the overrides only
+            // call this when value is not null.
+            timestamp = DateTime.Parse(dataArr[1], c);
 
             // The field layout depends on the item type. Metals use bid, ask, change, percent,
             // low, high at 2 to 7. Oil and indices use bid, change, percent at 2 to 4. Currencies

@@ -169,6 +169,13 @@ namespace FenveTo
                     case KcastHelperClass.enumItemTypes.Currencies: chartPeriod = registryInfo.CurrenciesRegistry.ChartPeriod; break;
                 }
                 setActiveInactiveButtonStyle(chartPeriod, false);
+                // The new period is stored for the tab; oil and indices take theirs from the item.
+                switch (registryInfo.CurrentTab)
+                {
+                    case KcastHelperClass.enumItemTypes.PreciousMetals: registryInfo.PreciousMetalsRegistry.ChartPeriod = value; break;
+                    case KcastHelperClass.enumItemTypes.BaseMetals: registryInfo.BaseMetalsRegistry.ChartPeriod = value; break;
+                    case KcastHelperClass.enumItemTypes.Currencies: registryInfo.CurrenciesRegistry.ChartPeriod = value; break;
+                }
                 setActiveInactiveButtonStyle(value, true);
                 setKcastConsoleFormControls();
             }
@@ -197,7 +204,7 @@ namespace FenveTo
                 registryInfo.PreciousMetalsRegistry.Item = value;
                 // reset value since we are opening the console form
                 isConsoleDisplayed = true;
-                setKcastConsoleFormControls();
+                itemToScrollView = setKcastConsoleFormControls();
             }
         }
         public KcastHelperClass.enumBaseMetals SelectedBaseMetals
@@ -209,7 +216,7 @@ namespace FenveTo
                 registryInfo.BaseMetalsRegistry.Item = value;
                 // reset value since we are opening the console form
                 isConsoleDisplayed = true;
-                setKcastConsoleFormControls();
+                itemToScrollView = setKcastConsoleFormControls();
             }
         }
         public KcastHelperClass.enumOilIndices SelectedOilIndices
@@ -467,9 +474,11 @@ namespace FenveTo
                     configForm.StartPosition = FormStartPosition.CenterParent;
                     configForm.BringToFront();
                     // ShowDialog blocks until the popup closes, so the Activate call below runs
-                    // only after it is gone. Each call builds a fresh form instance.
+                    // only after it is gone. Each call builds a fresh form instance and disposes
+                    // it once it is closed.
                     configForm.ShowDialog(this);
                     configForm.Activate();
+                    configForm.Dispose();
                     break;
 
                 case enumPopups.FeedBack:
@@ -478,6 +487,7 @@ namespace FenveTo
                     frmFeedBackForm.BringToFront();
                     frmFeedBackForm.ShowDialog(this);
                     frmFeedBackForm.Activate();
+                    frmFeedBackForm.Dispose();
                     break;
 
                 case enumPopups.TelbenoProducts:
@@ -486,6 +496,7 @@ namespace FenveTo
                     frmTelbenoServices.BringToFront();
                     frmTelbenoServices.ShowDialog(this);
                     frmTelbenoServices.Activate();
+                    frmTelbenoServices.Dispose();
                     break;
 
                 case enumPopups.AboutKcast:
@@ -494,6 +505,7 @@ namespace FenveTo
                     frmAboutKcast.BringToFront();
                     frmAboutKcast.ShowDialog(this);
                     frmAboutKcast.Activate();
+                    frmAboutKcast.Dispose();
                     break;
             }
 

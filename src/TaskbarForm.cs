@@ -109,14 +109,14 @@ namespace FenveTo
             // With grouping, every button of one item type shares an application id, so Windows
             // groups them, for example all base metals under one button. Without it, the id also
             // includes the item name and the bid/ask setting, giving each form its own button. The
-            // id is set on the shared TaskbarManager.Instance rather than on this window's handle.
+            // id is set on this window's handle, so each form keeps its own.
             if (groupIcons)
             {
-                windowsTaskbar.ApplicationId = string.Format("Telbeno{0}", _priceInfo.ItemType.ToString());
+                windowsTaskbar.SetApplicationIdForSpecificWindow(this.Handle, string.Format("Telbeno{0}", _priceInfo.ItemType.ToString()));
             }
             else
             {
-                windowsTaskbar.ApplicationId = string.Format("Telbeno{0}{1}", _priceInfo.ItemName, _eBidAsk.ToString());
+                windowsTaskbar.SetApplicationIdForSpecificWindow(this.Handle, string.Format("Telbeno{0}{1}", _priceInfo.ItemName, _eBidAsk.ToString()));
             }
 		}
 
@@ -765,6 +765,7 @@ namespace FenveTo
                 // The Graphics is disposed before GetHicon, so all drawing is flushed to the
                 // bitmap first.
                 graph.Dispose();
+                graphControl.Dispose();
 
                 // GetHicon creates an unmanaged icon handle that Icon.FromHandle does not own. The
                 // clone is the icon that gets returned, and the original handle is freed with
@@ -803,6 +804,7 @@ namespace FenveTo
                 graph = Graphics.FromImage(bmp);
                 graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 graph.Dispose();
+                graphControl.Dispose();
                 handle = bmp.GetHicon();
                 icon = System.Drawing.Icon.FromHandle(handle).Clone() as System.Drawing.Icon;
             }

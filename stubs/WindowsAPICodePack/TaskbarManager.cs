@@ -1,7 +1,7 @@
 // Stand-in for the Windows 7 taskbar of Microsoft.WindowsAPICodePack.Taskbar, a Windows host
 // that can't be had here. It holds only the members TaskbarForm calls and keeps what it is given
-// (the application id, and per window handle the overlay icon with its text and the thumbnail
-// clip) so that it can be read back; nothing is drawn on a taskbar.
+// (per window handle the application id, the overlay icon with its text and the thumbnail clip)
+// so that it can be read back; nothing is drawn on a taskbar.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -12,13 +12,29 @@ namespace Microsoft.WindowsAPICodePack.Taskbar
     {
         private static readonly TaskbarManager instance = new TaskbarManager();
         private readonly Dictionary<IntPtr, KeyValuePair<Icon, string>> overlays = new Dictionary<IntPtr, KeyValuePair<Icon, string>>();
+        private readonly Dictionary<IntPtr, string> applicationIds = new Dictionary<IntPtr, string>();
 
         public static TaskbarManager Instance
         {
             get { return instance; }
         }
 
-        public string ApplicationId { get; set; }
+        public void SetApplicationIdForSpecificWindow(IntPtr windowHandle, string appId)
+        {
+            lock (applicationIds)
+            {
+                applicationIds[windowHandle] = appId;
+            }
+        }
+
+        /// <summary>The application id last set for the window, or null.</summary>
+        public string GetApplicationIdForSpecificWindow(IntPtr windowHandle)
+        {
+            lock (applicationIds)
+            {
+                return applicationIds.ContainsKey(windowHandle) ? applicationIds[windowHandle] : null;
+            }
+        }
 
         public TabbedThumbnailManager TabbedThumbnail { get; } = new TabbedThumbnailManager();
 

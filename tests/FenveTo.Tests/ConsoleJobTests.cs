@@ -197,6 +197,26 @@ namespace FenveTo.Tests
         }
 
         [Fact]
+        public void SelectedChartPeriodIsStoredForTheTabAndCharted()
+        {
+            var state = ConsoleState.Take(fx);
+            try
+            {
+                fx.Ui(() =>
+                {
+                    ConsoleState.ShowTab(fx, enumItemTypes.Currencies);
+                    fx.Console.SelectedChartPeriod = enumChartPeriods._365d;
+                    Assert.Equal(enumChartPeriods._365d, RegistryInfoClass.Instance.CurrenciesRegistry.ChartPeriod);
+                });
+                Assert.Contains("/live/exch/438_235/365d-", ChartUrl());
+            }
+            finally
+            {
+                state.Restore(fx);
+            }
+        }
+
+        [Fact]
         public void BaseMetalUnitChangesTheChartAddress()
         {
             // Prices in other units: FeedTests.BaseMetalsInKilogramsAndTonnes.

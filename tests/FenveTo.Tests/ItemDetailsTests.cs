@@ -52,12 +52,46 @@ namespace FenveTo.Tests
                 var form = OpenForm(gold.PriceInfo.ItemName, KcastHelperClass.enumBidAsk.Ask);
                 Assert.NotNull(form);
                 Assert.True(icons[(int)KcastHelperClass.enumPreciousMetals.au, 1]);
+                // Ungrouped, the window has a taskbar button of its own.
+                Assert.Equal("Telbeno" + gold.PriceInfo.ItemName + "Ask", Microsoft.WindowsAPICodePack.Taskbar.TaskbarManager.Instance.GetApplicationIdForSpecificWindow(form.Handle));
 
                 form.Close();
                 Assert.False(gold.TaskbarIcon2Checked);
                 Assert.False(icons[(int)KcastHelperClass.enumPreciousMetals.au, 1]);
                 Assert.Null(OpenForm(gold.PriceInfo.ItemName, KcastHelperClass.enumBidAsk.Ask));
             });
+        }
+
+        [Fact]
+        public void PriceRefreshUpdatesTheIconsListedAfterAClosedOne()
+        {
+            var gold = Rows("PreciousMetalsControlList")[0];
+            var silver = Rows("PreciousMetalsControlList")[1];
+            List<TaskbarForm> forms = null;
+            TaskbarForm closed = null;
+            try
+            {
+                fx.Ui(() =>
+                {
+                    gold.TaskbarIcon2Checked = true;
+                    silver.TaskbarIcon1Checked = true;
+                    forms = Private.Get<List<TaskbarForm>>(fx.Console, "taskbarFormList");
+                    closed = OpenForm(gold.PriceInfo.ItemName, KcastHelperClass.enumBidAsk.Ask);
+                    closed.Close();
+                    forms.Insert(0, closed);
+                });
+                fx.Feed.Price("AG", "48.5");
+                fx.Tick();
+                Assert.Equal(48.5, fx.Ui(() => OpenForm(silver.PriceInfo.ItemName, KcastHelperClass.enumBidAsk.Bid).PriceInfo.CurrentBid));
+            }
+            finally
+            {
+                fx.Ui(() =>
+                {
+                    forms.Remove(closed);
+                    silver.TaskbarIcon1Checked = false;
+                });
+            }
         }
 
         [Fact]

@@ -194,6 +194,25 @@ namespace FenveTo.Tests
             }
         }
 
+        [Fact]
+        public void FeedTimestampReadsTheSameInFrench()
+        {
+            // Choosing French sets the thread's culture to fr-FR, which reads 12/14 as day 12 of
+            // month 14.
+            var machine = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+            try
+            {
+                var gold = new PMPriceInfoClass(enumPreciousMetals.au);
+                gold.SetValues(new[] { "AU", "12/14/2026 10:00:00", "2000", "2010", "20", "1.01", "1975", "2015" });
+                Assert.Equal(new DateTime(2026, 12, 14, 10, 0, 0), gold.Timestamp);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = machine;
+            }
+        }
+
         private static PMPriceInfoClass Gold()
         {
             var gold = new PMPriceInfoClass(enumPreciousMetals.au);
