@@ -88,6 +88,8 @@ namespace FenveTo
 
         void feedBackMessage_KeyPress(object sender, KeyPressEventArgs e)
         {
+            // Typing into the box reached with the keyboard clears the placeholder as a click does.
+            feedBackMessage_MouseDown(sender, null);
             sendButton.Enabled = true;
         }
 
@@ -112,8 +114,9 @@ namespace FenveTo
 
         void feedBackMessage_MouseDown(object sender, MouseEventArgs e)
         {
-            // The placeholder is cleared on the first click only, and TextChanged is hooked only
-            // after that, so neither the placeholder nor the clearing enables the send button.
+            // The placeholder is cleared on the first click or key press only, and TextChanged is
+            // hooked only after that, so neither the placeholder nor the clearing enables the send
+            // button.
             if (clearTextBox)
             {
                 feedBackMessage.Clear();
@@ -194,6 +197,8 @@ namespace FenveTo
             string feedbackURI = String.Format("http://feedback.example/scripts/feedback/comments.pl?type={0}&comment={1}&ver={2}&email={3}", feedbackCategory, Uri.EscapeDataString(feedBackMessage.Text), Uri.EscapeDataString(Convert.ToString(KcastHelperClass.AssemblyVersion) ?? String.Empty), Uri.EscapeDataString(emailTextBox.Text));
 
             WebBrowser feedbackBrowser = new WebBrowser();
+            // Disposed with the form, which stays open while the request is sent.
+            components.Add(feedbackBrowser);
             feedbackBrowser.Navigate(feedbackURI);
 
             // Setting this text fires the TextChanged handler, which enables the button again, so

@@ -14,8 +14,7 @@ namespace FenveTo
     {
         #region Properties
         /// <summary>
-        /// The constructor sets this to true. In this class, only the close image and the OK button
-        /// set it back to false, so any other way of closing leaves it true.
+        /// The constructor sets this to true, and closing the box in any way sets it back to false.
         /// </summary>
         public static bool OpenedInstance;
         #endregion
@@ -124,12 +123,16 @@ namespace FenveTo
 
         private void buttonFeedBackClose_MouseLeave(object sender, EventArgs e)
         {
+            Image replaced = this.buttonTelbenoFeedbackClose.Image;
             this.buttonTelbenoFeedbackClose.Image = Properties.Resources.btn_close;
+            replaced.Dispose();
         }
 
         private void buttonFeedBackClose_MouseHover(object sender, EventArgs e)
         {
+            Image replaced = this.buttonTelbenoFeedbackClose.Image;
             this.buttonTelbenoFeedbackClose.Image = Properties.Resources.btn_close_selected;
+            replaced.Dispose();
         }
 
 
@@ -137,6 +140,13 @@ namespace FenveTo
         {
             OpenedInstance = false;
             this.Close();
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // Also cleared when the box is closed another way, such as Alt+F4.
+            OpenedInstance = false;
+            base.OnFormClosing(e);
         }
 
         #endregion

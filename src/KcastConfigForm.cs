@@ -158,7 +158,7 @@ namespace FenveTo {
 		}
 		private void languageList_SelectedIndexChanged(object sender, System.EventArgs e) {
 			// Written through at once so SetLanguage and the preview images use the new language.
-			// Close and Cancel put initialLanguage back for that reason.
+			// Closing without Save puts initialLanguage back for that reason.
 			RegistryInfoClass.Instance.Language = (KcastHelperClass.enumLanguages)(languageList.SelectedIndex);
 			KcastHelperClass.SetLanguage();
 			setDemoIconsImage(checkBoxHideText.Checked);
@@ -244,10 +244,13 @@ namespace FenveTo {
 			displayTextBasedOnLanguage();
 			KcastConfigForm.kcastConsoleForm.DisplayTextBasedOnLanguage();
 			RegistryInfoClass.Instance.WriteToRegistry();
+			initialLanguage = RegistryInfoClass.Instance.Language;
 			this.Close();
 		}
 		protected override void OnFormClosing(FormClosingEventArgs e) {
 			OpenedInstance = false;
+			// A language tried but not saved goes back however the dialog is closed.
+			RegistryInfoClass.Instance.Language = initialLanguage;
 			base.OnFormClosing(e);
 		}
 		private void buttonClose_Click(object sender, EventArgs e) {

@@ -15,12 +15,13 @@ namespace FenveTo
         #region Constructor
         public KcastSplashScreen(bool bigResolution)
         {
+            InitializeComponent();
+
+            // Set after InitializeComponent, which sets Dpi scaling.
             if (bigResolution)
             {
                 AutoScaleMode = AutoScaleMode.Font;
             }
-
-            InitializeComponent();
 
             // Runs before any localized resource below is read.
             KcastHelperClass.SetLanguage();

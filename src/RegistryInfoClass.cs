@@ -175,14 +175,15 @@ namespace FenveTo
       else
       {
         // Without an installer value, the current UI culture name picks the same pairs. Only these
-        // four exact names match, and any other gets English.
+        // exact names match, and any other gets English.
         switch (System.Threading.Thread.CurrentThread.CurrentUICulture.ToString())
         {
           case "en-US": //English
             language = (int)KcastHelperClass.enumLanguages.EN;
             iconColor = (int)KcastHelperClass.enumIconColors.GreenUp;
             break;
-          case "fr-FR": //Canadian French
+          case "fr-CA": //Canadian French
+          case "fr-FR": //French
             language = (int)KcastHelperClass.enumLanguages.FR;
             iconColor = (int)KcastHelperClass.enumIconColors.GreenUp;
             break;
@@ -380,12 +381,16 @@ namespace FenveTo
         restore = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
         restore.SetValue(KcastKey, GeneralData);
 
-        // Each market writes a separate value under the same subkey. Only an exception from these
-        // calls reaches the catch below.
-        PreciousMetalsRegistry.WriteToRegistry();
-        BaseMetalsRegistry.WriteToRegistry();
-        OilIndicesRegistry.WriteToRegistry();
-        CurrenciesRegistry.WriteToRegistry();
+        // Each market writes a separate value under the same subkey. A market that could not
+        // write its value makes the whole save report failure.
+        bool marketsWritten = PreciousMetalsRegistry.WriteToRegistry();
+        marketsWritten &= BaseMetalsRegistry.WriteToRegistry();
+        marketsWritten &= OilIndicesRegistry.WriteToRegistry();
+        marketsWritten &= CurrenciesRegistry.WriteToRegistry();
+        if (!marketsWritten)
+        {
+          return false;
+        }
       }
       catch (Exception e)
       {
@@ -1071,8 +1076,8 @@ namespace FenveTo
             // Splitting on the whole delimiter string with StringSplitOptions.None keeps empty
             // parts, so every field stays at a fixed position. The layout is [0] refresh rate, [1]
             // charts URI, [2] data URI, [3] banner base URI, [4] to [11] eight banners, [12]
-            // update, and [13] to [16] four notifications. Fewer than 17 parts throws, and the
-            // catch falls back to the default banners.
+            // update, and [13] to [16] up to four notifications, as many as were saved. Fewer than
+            // 13 parts throws, and the catch falls back to the default banners.
             walkThroughStrings = allKeys.Split(mainDelimeter, StringSplitOptions.None);
 
             refreshRate = Convert.ToInt32(walkThroughStrings[count]) * 1000; //1000 multiplier for main thread timer
@@ -1093,7 +1098,7 @@ namespace FenveTo
             count += 8;
             update = walkThroughStrings[count].ToString();
             count++;
-            for (int i = count; i < count + 4; i++)
+            for (int i = count; i < count + 4 && i < walkThroughStrings.Length; i++)
             {
               notifData.Add(walkThroughStrings[i].ToString());
               // Each notification is split on "||", and the parts are handed to
@@ -1116,7 +1121,8 @@ namespace FenveTo
         catch (Exception)
         {
           // On a parse failure the default banner set is used, together with whatever base URI was
-          // read before the failure.
+          // read before the failure, in place of any banner read before it.
+          bannerSpots.Clear();
           bannerData = new List<string>() { bannerEN_1, bannerEN_2, bannerFR_1, bannerFR_2, bannerCN_1, bannerCN_2, bannerHK_1, bannerHK_2 };
           foreach (string s in bannerData)
           {

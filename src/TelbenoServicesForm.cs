@@ -61,7 +61,7 @@ namespace FenveTo
         private System.Windows.Forms.LinkLabel linkLabelTelbenoIntro1;
 
         /// <summary>
-        /// Set in the constructor and cleared only by the close-button handler.
+        /// Set in the constructor and cleared when the form closes in any way.
         /// </summary>
         public static bool OpenedInstance;
         
@@ -850,8 +850,8 @@ namespace FenveTo
         {
             linkLabelTelbenoIntro1.Font = new System.Drawing.Font(linkLabelTelbenoIntro1.Font.Name, 9F);
             linkLabelTelbenoIntro2.Font = new System.Drawing.Font(linkLabelTelbenoIntro2.Font.Name, 9F);
-            groupBoxTelbenoLinks_en.Font = new System.Drawing.Font(groupBoxTelbenoLinks_en.Font.Name, 9F);
-            groupBoxTelbenoLinks_en.Font = new System.Drawing.Font(groupBoxTelbenoLinks_en.Font.Name, 9F);
+            groupBoxTelbenoLinks_cn.Font = new System.Drawing.Font(groupBoxTelbenoLinks_cn.Font.Name, 9F);
+            groupBoxTelbenoLinks_hk.Font = new System.Drawing.Font(groupBoxTelbenoLinks_hk.Font.Name, 9F);
             linkLabelContactUs.Font = new System.Drawing.Font(linkLabelContactUs.Font.Name, 9F);
             linkLabelTelbenoCn.Font = new System.Drawing.Font(linkLabelTelbenoCn.Font.Name, 9F);
         }
@@ -897,6 +897,13 @@ namespace FenveTo
         {
             OpenedInstance = false;
             this.Close();
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // Also cleared when the form is closed another way, such as Alt+F4.
+            OpenedInstance = false;
+            base.OnFormClosing(e);
         }
 
         private void buttonTelbenoServicesClose_MouseLeave(object sender, EventArgs e)

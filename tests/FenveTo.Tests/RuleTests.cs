@@ -160,6 +160,13 @@ namespace FenveTo.Tests
                     Assert.Equal(enumOilIndices.HUI, Private.New<RegistryInfoClass.OilIndicesRegistryClass>().Item);
                     Assert.Equal(new object[] { curr.Item, curr.ChartPeriod }, new object[] { curr2.Item, curr2.ChartPeriod });
                     Assert.Equal(curr.SelectedIcons.Cast<bool>(), curr2.SelectedIcons.Cast<bool>());
+
+                    // The feed's config, with fewer than four notifications.
+                    var config = RegistryInfoClass.KDS2ConfigInfoClass.Instance;
+                    Assert.True(config.WriteToRegistry());
+                    var config2 = Private.New<RegistryInfoClass.KDS2ConfigInfoClass>();
+                    Assert.Equal(config.BannerData, config2.BannerData);
+                    Assert.Equal(config.BannerSpots.Count, config2.BannerSpots.Count);
                 }
                 finally
                 {
