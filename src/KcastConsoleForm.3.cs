@@ -168,6 +168,8 @@ namespace FenveTo
             }
 
             // Update the registry with this new chart period
+            // Oil and indices have no case: their period comes from the item, and their tab hides
+            // the period buttons.
             switch (registryInfo.CurrentTab)
             {
                 case KcastHelperClass.enumItemTypes.PreciousMetals:
