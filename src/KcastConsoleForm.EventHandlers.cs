@@ -566,8 +566,8 @@ namespace FenveTo
         private void updateLiveItemsPrices(bool updateMetalsTaskbars)
         {
             bool currencyConvertion = false;
-            bool currencyPM = false;
-            bool currencyBM = false;
+            bool weightConversionPM = false;
+            bool weightConversionBM = false;
             string symbol = null;
             string line = null;
             StreamReader sr = null;
@@ -653,14 +653,14 @@ namespace FenveTo
                 // conversion. Any other choice sets the matching flag.
                 if (registryInfo.PreciousMetalsRegistry.UOM != KcastHelperClass.enumUOMPreciousMetals.oz)
                 {
-                    currencyPM = true;
+                    weightConversionPM = true;
                 }
                 if (registryInfo.BaseMetalsRegistry.UOM != KcastHelperClass.enumUOMBaseMetals.lb)
                 {
-                    currencyBM = true;
+                    weightConversionBM = true;
                 }
 
-                if (currencyConvertion || currencyBM || currencyPM)
+                if (currencyConvertion || weightConversionBM || weightConversionPM)
                 {
                     foreach (PriceInfoClass tmpPriceInfo in priceInfoList)
                     {
@@ -674,13 +674,13 @@ namespace FenveTo
                                 {
                                     KcastHelperClass.CalculatePricesInForeignCurrency(currencyPriceInfo, tmpPriceInfo);
                                 }
-                                if (currencyPM)
+                                if (weightConversionPM)
                                 {
                                     KcastHelperClass.CalculatePMPricesBasedOnUOM(tmpPriceInfo);
                                 }
                                 break;
                             case KcastHelperClass.enumItemTypes.BaseMetals:
-                                if (currencyBM)
+                                if (weightConversionBM)
                                 {
                                     KcastHelperClass.CalculateBMPricesBasedOnUOM(tmpPriceInfo);
                                 }
