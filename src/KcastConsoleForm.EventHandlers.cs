@@ -570,7 +570,7 @@ namespace FenveTo
             bool weightConversionBM = false;
             string symbol = null;
             string line = null;
-            StreamReader sr = null;
+            StreamReader feedReader = null;
             List<PriceInfoClass> priceInfoList = null;
             string[] data;
             PriceInfoClass priceInfo = null;
@@ -596,7 +596,7 @@ namespace FenveTo
                     {
                         this.rotateRefreshButton();
 
-                        sr = KcastHelperClass.GetHTTPResponse(RegistryInfoClass.KDS2ConfigInfoClass.Instance.DataUri + "getDataFeed?symbol=AU,AG,PT,PD,RH,CU,NI,AL,ZN,PB,UR,CL,DJI,IXIC,SPX,USDX,NYA,GSPTSE,N225,XAU,HUI,GOX,JGLDX,SPTTGD,GFMS,USD,CAD,INR,AUD,EUR,GBP,JPY,CHF,ZAR,CNY,BRL,MXN,HKD,RUB&apikey=YOUR_API_KEY");
+                        feedReader = KcastHelperClass.GetHTTPResponse(RegistryInfoClass.KDS2ConfigInfoClass.Instance.DataUri + "getDataFeed?symbol=AU,AG,PT,PD,RH,CU,NI,AL,ZN,PB,UR,CL,DJI,IXIC,SPX,USDX,NYA,GSPTSE,N225,XAU,HUI,GOX,JGLDX,SPTTGD,GFMS,USD,CAD,INR,AUD,EUR,GBP,JPY,CHF,ZAR,CNY,BRL,MXN,HKD,RUB&apikey=YOUR_API_KEY");
 
                         if (priceInfoList != null)
                         {
@@ -611,7 +611,7 @@ namespace FenveTo
                             // response ends early, ReadLine returns null and Split throws. The
                             // catch below then replaces the whole list through
                             // initializePriceInfoList.
-                            line = sr.ReadLine();
+                            line = feedReader.ReadLine();
                             data = line.Split(new char[] { ',' });
                             symbol = data[0];
 
@@ -751,12 +751,12 @@ namespace FenveTo
             }
             finally
             {
-                // sr stays null on the offline path, hence the check. This finally also runs when
+                // feedReader stays null on the offline path, hence the check. This finally also runs when
                 // an exception escapes the method.
-                if (sr != null)
+                if (feedReader != null)
                 {
-                    sr.Close();
-                    sr.Dispose();
+                    feedReader.Close();
+                    feedReader.Dispose();
                 }
             }
         }
