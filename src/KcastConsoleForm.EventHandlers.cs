@@ -662,9 +662,9 @@ namespace FenveTo
 
                 if (currencyConvertion || weightConversionBM || weightConversionPM)
                 {
-                    foreach (PriceInfoClass tmpPriceInfo in priceInfoList)
+                    foreach (PriceInfoClass itemPriceInfo in priceInfoList)
                     {
-                        switch(tmpPriceInfo.ItemType)
+                        switch(itemPriceInfo.ItemType)
                         {
                             case KcastHelperClass.enumItemTypes.PreciousMetals:
                                 // For each precious-metal entry, currency conversion runs before
@@ -672,17 +672,17 @@ namespace FenveTo
                                 // oil, indices and currencies pass through unchanged.
                                 if (currencyConvertion && (currencyPriceInfo != null))
                                 {
-                                    KcastHelperClass.CalculatePricesInForeignCurrency(currencyPriceInfo, tmpPriceInfo);
+                                    KcastHelperClass.CalculatePricesInForeignCurrency(currencyPriceInfo, itemPriceInfo);
                                 }
                                 if (weightConversionPM)
                                 {
-                                    KcastHelperClass.CalculatePMPricesBasedOnUOM(tmpPriceInfo);
+                                    KcastHelperClass.CalculatePMPricesBasedOnUOM(itemPriceInfo);
                                 }
                                 break;
                             case KcastHelperClass.enumItemTypes.BaseMetals:
                                 if (weightConversionBM)
                                 {
-                                    KcastHelperClass.CalculateBMPricesBasedOnUOM(tmpPriceInfo);
+                                    KcastHelperClass.CalculateBMPricesBasedOnUOM(itemPriceInfo);
                                 }
                                 break;
                             default:
@@ -700,45 +700,45 @@ namespace FenveTo
                 // Item. It receives the new PriceInfo object before UpdateTaskbarData redraws it.
                 if (updateMetalsTaskbars && this.taskbarFormList != null)
                 {
-                        foreach (TaskbarForm tmpTaskbarForm in this.taskbarFormList)
+                        foreach (TaskbarForm taskbarForm in this.taskbarFormList)
                         {
-                            if (tmpTaskbarForm == null || tmpTaskbarForm.IsDisposed)
+                            if (taskbarForm == null || taskbarForm.IsDisposed)
                             {
                                 continue;
                             }
-                            foreach (PriceInfoClass tmpPriceInfo in this._priceInfoList)
+                            foreach (PriceInfoClass itemPriceInfo in this._priceInfoList)
                             {
-                                if (tmpPriceInfo.ItemType == tmpTaskbarForm.PriceInfo.ItemType)
+                                if (itemPriceInfo.ItemType == taskbarForm.PriceInfo.ItemType)
                                 {
-                                    tmpTaskbarForm.FirstFlash = this.FirstFlash;
-                                    switch (tmpPriceInfo.ItemType)
+                                    taskbarForm.FirstFlash = this.FirstFlash;
+                                    switch (itemPriceInfo.ItemType)
                                     {
                                         case KcastHelperClass.enumItemTypes.PreciousMetals:
-                                            if (((PMPriceInfoClass)tmpPriceInfo).Item == ((PMPriceInfoClass)tmpTaskbarForm.PriceInfo).Item)
+                                            if (((PMPriceInfoClass)itemPriceInfo).Item == ((PMPriceInfoClass)taskbarForm.PriceInfo).Item)
                                             {
-                                                tmpTaskbarForm.PriceInfo = tmpPriceInfo;
-                                                tmpTaskbarForm.UpdateTaskbarData();
+                                                taskbarForm.PriceInfo = itemPriceInfo;
+                                                taskbarForm.UpdateTaskbarData();
                                             }
                                             break;
                                         case KcastHelperClass.enumItemTypes.BaseMetals:
-                                            if (((BMPriceInfoClass)tmpPriceInfo).Item == ((BMPriceInfoClass)tmpTaskbarForm.PriceInfo).Item)
+                                            if (((BMPriceInfoClass)itemPriceInfo).Item == ((BMPriceInfoClass)taskbarForm.PriceInfo).Item)
                                             {
-                                                tmpTaskbarForm.PriceInfo = tmpPriceInfo;
-                                                tmpTaskbarForm.UpdateTaskbarData();
+                                                taskbarForm.PriceInfo = itemPriceInfo;
+                                                taskbarForm.UpdateTaskbarData();
                                             }
                                             break;
                                         case KcastHelperClass.enumItemTypes.OilIndices:
-                                            if (((OilIndexPriceInfoClass)tmpPriceInfo).Item == ((OilIndexPriceInfoClass)tmpTaskbarForm.PriceInfo).Item)
+                                            if (((OilIndexPriceInfoClass)itemPriceInfo).Item == ((OilIndexPriceInfoClass)taskbarForm.PriceInfo).Item)
                                             {
-                                                tmpTaskbarForm.PriceInfo = tmpPriceInfo;
-                                                tmpTaskbarForm.UpdateTaskbarData();
+                                                taskbarForm.PriceInfo = itemPriceInfo;
+                                                taskbarForm.UpdateTaskbarData();
                                             }
                                             break;
                                         case KcastHelperClass.enumItemTypes.Currencies:
-                                            if (((CurrencyPriceInfoClass)tmpPriceInfo).Item == ((CurrencyPriceInfoClass)tmpTaskbarForm.PriceInfo).Item)
+                                            if (((CurrencyPriceInfoClass)itemPriceInfo).Item == ((CurrencyPriceInfoClass)taskbarForm.PriceInfo).Item)
                                             {
-                                                tmpTaskbarForm.PriceInfo = tmpPriceInfo;
-                                                tmpTaskbarForm.UpdateTaskbarData();
+                                                taskbarForm.PriceInfo = itemPriceInfo;
+                                                taskbarForm.UpdateTaskbarData();
                                             }
                                             break;
                                         default:

@@ -657,11 +657,11 @@ namespace FenveTo
             TaskbarForm formToDelete = null;
             if (taskbarFormList != null)
             {
-                foreach (TaskbarForm tempTaskbarForm in taskbarFormList)
+                foreach (TaskbarForm taskbarForm in taskbarFormList)
                 {
-                    if (tempTaskbarForm.PriceInfo.ItemName == itemName && tempTaskbarForm.eBidAsk == eBidAsk)
+                    if (taskbarForm.PriceInfo.ItemName == itemName && taskbarForm.eBidAsk == eBidAsk)
                     {
-                        formToDelete = tempTaskbarForm;
+                        formToDelete = taskbarForm;
                         returnValue = false;
                         // Stops at the first match, so at most one form is removed per call.
                         break;
