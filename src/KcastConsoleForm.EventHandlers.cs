@@ -426,13 +426,13 @@ namespace FenveTo
                 // arrive during rearrangeTaskbarIcons. The finally re-enables and refocuses it,
                 // even after an early return.
                 checkBoxSender.Enabled = false;
-                bool value = checkBoxSender.Checked;
+                bool isChecked = checkBoxSender.Checked;
 
                 if (sender == groupPMIcons)
                 {
                     // Grouping is refused when more than six icons of this type are counted, that
                     // is, seven or more.
-                    if(value && this.iconsCount[(int)KcastHelperClass.enumItemTypes.PreciousMetals] > 6)
+                    if(isChecked && this.iconsCount[(int)KcastHelperClass.enumItemTypes.PreciousMetals] > 6)
                     {
                         MessageBox.Show(String.Format(Resources.Error_GroupingIcons, Resources.PreciousMetals.ToLower(CultureInfo.CurrentCulture)), KcastHelperClass.AssemblyProduct, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         resetGroupTaskbarIconsCheckbox(sender, false);
@@ -442,7 +442,7 @@ namespace FenveTo
                 }
                 else if (sender == groupBMIcons)
                 {
-                    if (value && this.iconsCount[(int)KcastHelperClass.enumItemTypes.BaseMetals]> 6)
+                    if (isChecked && this.iconsCount[(int)KcastHelperClass.enumItemTypes.BaseMetals]> 6)
                     {
                         MessageBox.Show(String.Format(Resources.Error_GroupingIcons, Resources.BaseMetals.ToLower(CultureInfo.CurrentCulture)), KcastHelperClass.AssemblyProduct, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         resetGroupTaskbarIconsCheckbox(sender, false);
@@ -452,7 +452,7 @@ namespace FenveTo
                 }
                 else if (sender == groupOilIcons)
                 {
-                    if (value && this.iconsCount[(int)KcastHelperClass.enumItemTypes.OilIndices] > 6)
+                    if (isChecked && this.iconsCount[(int)KcastHelperClass.enumItemTypes.OilIndices] > 6)
                     {
                         // Same "&&" to "&" collapse as for menu text, so the message shows one
                         // ampersand.
@@ -464,7 +464,7 @@ namespace FenveTo
                 }
                 else if (sender == groupCurrIcons)
                 {
-                    if (value && this.iconsCount[(int)KcastHelperClass.enumItemTypes.Currencies] > 6)
+                    if (isChecked && this.iconsCount[(int)KcastHelperClass.enumItemTypes.Currencies] > 6)
                     {
                         MessageBox.Show(String.Format(Resources.Error_GroupingIcons, Resources.Currencies.ToLower(CultureInfo.CurrentCulture)), KcastHelperClass.AssemblyProduct, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         resetGroupTaskbarIconsCheckbox(sender, false);
@@ -489,10 +489,10 @@ namespace FenveTo
         /// groupTaskbarIcons_CheckedChanged again as if the user had changed it, writing the
         /// registry and rearranging icons.
         /// </summary>
-        private void resetGroupTaskbarIconsCheckbox(object sender, bool value)
+        private void resetGroupTaskbarIconsCheckbox(object sender, bool isChecked)
         {
             ((CheckBox)sender).CheckedChanged -= groupTaskbarIcons_CheckedChanged;
-            ((CheckBox)sender).Checked = value;
+            ((CheckBox)sender).Checked = isChecked;
             ((CheckBox)sender).CheckedChanged += groupTaskbarIcons_CheckedChanged;
 
         }
