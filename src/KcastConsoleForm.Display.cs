@@ -20,7 +20,7 @@ namespace FenveTo
 
 
 
-        private void rearrangeTaskbarIcons(bool currentTab)
+        private void rearrangeTaskbarIcons(bool currentTabOnly)
         {
             // Set for the whole rebuild so that other code can tell the taskbar forms are being
             // recreated. It is cleared only when the method runs to the end.
@@ -32,10 +32,10 @@ namespace FenveTo
                 // would skip the form after each one removed.
                 for (int ctr = taskbarFormList.Count - 1; ctr >= 0; ctr--)
                 {
-                    // With currentTab, only forms of the active tab are closed and dropped, and
+                    // With currentTabOnly, only forms of the active tab are closed and dropped, and
                     // the other tabs keep theirs. Otherwise every form is closed here and the list
                     // is cleared afterwards.
-                    if (currentTab)
+                    if (currentTabOnly)
                     {
 
                         if (taskbarFormList[ctr].PriceInfo.ItemType == registryInfo.CurrentTab)
@@ -50,7 +50,7 @@ namespace FenveTo
                     }
                 }
 
-                if (!currentTab)
+                if (!currentTabOnly)
                 {
                     taskbarFormList.Clear();
                 }
@@ -58,7 +58,7 @@ namespace FenveTo
 
             // The matching rearrange methods reopen forms from the checked icons. Running all four
             // after a full clear recreates every pinned form.
-            if (currentTab)
+            if (currentTabOnly)
             {
                 switch (registryInfo.CurrentTab)
                 {
