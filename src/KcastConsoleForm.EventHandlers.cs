@@ -432,7 +432,7 @@ namespace FenveTo
                 {
                     // Grouping is refused when more than six icons of this type are counted, that
                     // is, seven or more.
-                    if(isChecked && this.iconsCount[(int)KcastHelperClass.enumItemTypes.PreciousMetals] > 6)
+                    if(isChecked && this.iconsCount[(int)KcastHelperClass.enumItemTypes.PreciousMetals] > KcastHelperClass.MaxGroupingIcons)
                     {
                         MessageBox.Show(String.Format(Resources.Error_GroupingIcons, Resources.PreciousMetals.ToLower(CultureInfo.CurrentCulture)), KcastHelperClass.AssemblyProduct, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         resetGroupTaskbarIconsCheckbox(sender, false);
@@ -442,7 +442,7 @@ namespace FenveTo
                 }
                 else if (sender == groupBMIcons)
                 {
-                    if (isChecked && this.iconsCount[(int)KcastHelperClass.enumItemTypes.BaseMetals]> 6)
+                    if (isChecked && this.iconsCount[(int)KcastHelperClass.enumItemTypes.BaseMetals]> KcastHelperClass.MaxGroupingIcons)
                     {
                         MessageBox.Show(String.Format(Resources.Error_GroupingIcons, Resources.BaseMetals.ToLower(CultureInfo.CurrentCulture)), KcastHelperClass.AssemblyProduct, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         resetGroupTaskbarIconsCheckbox(sender, false);
@@ -452,7 +452,7 @@ namespace FenveTo
                 }
                 else if (sender == groupOilIcons)
                 {
-                    if (isChecked && this.iconsCount[(int)KcastHelperClass.enumItemTypes.OilIndices] > 6)
+                    if (isChecked && this.iconsCount[(int)KcastHelperClass.enumItemTypes.OilIndices] > KcastHelperClass.MaxGroupingIcons)
                     {
                         // Same "&&" to "&" collapse as for menu text, so the message shows one
                         // ampersand.
@@ -464,7 +464,7 @@ namespace FenveTo
                 }
                 else if (sender == groupCurrIcons)
                 {
-                    if (isChecked && this.iconsCount[(int)KcastHelperClass.enumItemTypes.Currencies] > 6)
+                    if (isChecked && this.iconsCount[(int)KcastHelperClass.enumItemTypes.Currencies] > KcastHelperClass.MaxGroupingIcons)
                     {
                         MessageBox.Show(String.Format(Resources.Error_GroupingIcons, Resources.Currencies.ToLower(CultureInfo.CurrentCulture)), KcastHelperClass.AssemblyProduct, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         resetGroupTaskbarIconsCheckbox(sender, false);
@@ -604,7 +604,7 @@ namespace FenveTo
                         }
 
                         // get live item prices
-                        for (int i = 0; i < 39; i++) // 39 symbols in our system. Update this if we add new symbol
+                        for (int i = 0; i < KcastHelperClass.KDSItemsCount; i++) // 39 symbols in our system. Update this if we add new symbol
                         {
                             // Exactly 39 lines are read, one for each symbol in the request above,
                             // so this count must change whenever that symbol list does. If the
