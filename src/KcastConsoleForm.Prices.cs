@@ -192,12 +192,12 @@ namespace FenveTo
         private void updateMarketStatus()
         {
             string strResponse = null;
-            string[] stringArray = null;
-            string[] stringArray2 = null;
-            string str1 = null;
-            string str2 = null;
-            string str3 = null;
-            string str4 = null;
+            string[] responseFields = null;
+            string[] timeParts = null;
+            string timeText = null;
+            string hours = null;
+            string minutes = null;
+            string quantity = null;
 
             // Nothing runs unless the connection is OK, so while offline the label keeps whatever
             // text it had before.
@@ -213,28 +213,28 @@ namespace FenveTo
                     // Only the first line of the response is read. Field 0 is the state and field
                     // 1 the time text. A response with fewer than two comma fields throws and ends
                     // in the catch.
-                    stringArray = strResponse.Split(new char[] { ',' });
-                    stringArray2 = stringArray[1].Split(new char[] { '.' });
+                    responseFields = strResponse.Split(new char[] { ',' });
+                    timeParts = responseFields[1].Split(new char[] { '.' });
 
                     // The time field is split on '.', with hours before the dot and minutes after
                     // it. An empty part after the dot means a single quantity, and its unit is
                     // picked by the "hr" test below. A field with no dot gives a one-element
                     // array, so reading index 1 throws into the catch, which blanks the label.
-                    if (string.IsNullOrEmpty(stringArray2[1]))
+                    if (string.IsNullOrEmpty(timeParts[1]))
                     {
                         // Each character is tested on its own, and the accepted ones are joined in
                         // order. The result stays null if none pass.
-                        foreach (char ch in stringArray2[0])
+                        foreach (char ch in timeParts[0])
                         {
                             if (KcastHelperClass.IsNumeric(ch.ToString(), System.Globalization.NumberStyles.Integer))
                             {
-                                str4 = string.Concat(str4, ch);
+                                quantity = string.Concat(quantity, ch);
                             }
                         }
 
                         // Only "hr" in the text before the dot marks hours. Anything else is read
                         // as minutes.
-                        if (stringArray2[0].Contains("hr"))
+                        if (timeParts[0].Contains("hr"))
                         {
                             KcastHelperClass.enumLanguages language = registryInfo.Language;
                             switch (language)
@@ -244,13 +244,13 @@ namespace FenveTo
                                     // Singular is chosen only when the digits are exactly "1", so
                                     // "01" or an empty result gets the plural. EN and FR put a
                                     // space between number and unit, and CN and HK do not. Any
-                                    // other language leaves str1 null, and the label then shows
+                                    // other language leaves timeText null, and the label then shows
                                     // its format text with an empty time.
-                                    str1 = string.Format("{0} {1}", str4, str4 == "1" ? Properties.Resources.Hour : Properties.Resources.Hours);
+                                    timeText = string.Format("{0} {1}", quantity, quantity == "1" ? Properties.Resources.Hour : Properties.Resources.Hours);
                                     break;
                                 case KcastHelperClass.enumLanguages.CN:
                                 case KcastHelperClass.enumLanguages.HK:
-                                    str1 = string.Format("{0}{1}", str4, str4 == "1" ? Properties.Resources.Hour : Properties.Resources.Hours);
+                                    timeText = string.Format("{0}{1}", quantity, quantity == "1" ? Properties.Resources.Hour : Properties.Resources.Hours);
                                     break;
                             }
                         }
@@ -261,30 +261,30 @@ namespace FenveTo
                             {
                                 case KcastHelperClass.enumLanguages.EN:
                                 case KcastHelperClass.enumLanguages.FR:
-                                    str1 = string.Format("{0} {1}", str4, str4 == "1" ? Properties.Resources.Minute : Properties.Resources.Minutes);
+                                    timeText = string.Format("{0} {1}", quantity, quantity == "1" ? Properties.Resources.Minute : Properties.Resources.Minutes);
                                     break;
                                 case KcastHelperClass.enumLanguages.CN:
                                 case KcastHelperClass.enumLanguages.HK:
-                                    str1 = string.Format("{0}{1}", str4, str4 == "1" ? Properties.Resources.Minute : Properties.Resources.Minutes);
+                                    timeText = string.Format("{0}{1}", quantity, quantity == "1" ? Properties.Resources.Minute : Properties.Resources.Minutes);
                                     break;
                             }
                         }
                     }
                     else
                     {
-                        foreach (char ch in stringArray2[0])
+                        foreach (char ch in timeParts[0])
                         {
                             if (KcastHelperClass.IsNumeric(ch.ToString(), System.Globalization.NumberStyles.Integer))
                             {
-                                str2 = string.Concat(str2, ch);
+                                hours = string.Concat(hours, ch);
                             }
                         }
 
-                        foreach (char ch in stringArray2[1])
+                        foreach (char ch in timeParts[1])
                         {
                             if (KcastHelperClass.IsNumeric(ch.ToString(), System.Globalization.NumberStyles.Integer))
                             {
-                                str3 = string.Concat(str3, ch);
+                                minutes = string.Concat(minutes, ch);
                             }
                         }
 
@@ -293,25 +293,25 @@ namespace FenveTo
                         {
                             case KcastHelperClass.enumLanguages.EN:
                             case KcastHelperClass.enumLanguages.FR:
-                                str1 = string.Format("{0} {1} {2} {3} {4}", str2, str2 == "1" ? Properties.Resources.Hour : Properties.Resources.Hours, Properties.Resources.And, str3, str3 == "1" ? Properties.Resources.Minute : Properties.Resources.Minutes);
+                                timeText = string.Format("{0} {1} {2} {3} {4}", hours, hours == "1" ? Properties.Resources.Hour : Properties.Resources.Hours, Properties.Resources.And, minutes, minutes == "1" ? Properties.Resources.Minute : Properties.Resources.Minutes);
                                 break;
                             case KcastHelperClass.enumLanguages.CN:
                             case KcastHelperClass.enumLanguages.HK:
                                 // CN and HK join the parts with no spaces and no And word, and
                                 // always use the plural resources.
-                                str1 = string.Format("{0}{1}{2}{3}", str2, Properties.Resources.Hours, str3, Properties.Resources.Minutes);
+                                timeText = string.Format("{0}{1}{2}{3}", hours, Properties.Resources.Hours, minutes, Properties.Resources.Minutes);
                                 break;
                         }
                     }
 
                     // Any state other than OPEN or CLOSED leaves the label unchanged.
-                    if (stringArray[0] == "OPEN")
+                    if (responseFields[0] == "OPEN")
                     {
-                        labelMarketTime.Text = string.Format(Properties.Resources.Label_MarketOpen, str1);
+                        labelMarketTime.Text = string.Format(Properties.Resources.Label_MarketOpen, timeText);
                     }
-                    else if (stringArray[0] == "CLOSED")
+                    else if (responseFields[0] == "CLOSED")
                     {
-                        labelMarketTime.Text = string.Format(Properties.Resources.Label_MarketClosed, str1);
+                        labelMarketTime.Text = string.Format(Properties.Resources.Label_MarketClosed, timeText);
                     }
                 }
                 catch (Exception)
