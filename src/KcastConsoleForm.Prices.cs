@@ -236,8 +236,7 @@ namespace FenveTo
                         // as minutes.
                         if (timeParts[0].Contains("hr"))
                         {
-                            KcastHelperClass.enumLanguages language = registryInfo.Language;
-                            switch (language)
+                            switch (registryInfo.Language)
                             {
                                 case KcastHelperClass.enumLanguages.EN:
                                 case KcastHelperClass.enumLanguages.FR:
@@ -256,8 +255,7 @@ namespace FenveTo
                         }
                         else
                         {
-                            KcastHelperClass.enumLanguages language = registryInfo.Language;
-                            switch (language)
+                            switch (registryInfo.Language)
                             {
                                 case KcastHelperClass.enumLanguages.EN:
                                 case KcastHelperClass.enumLanguages.FR:
@@ -288,8 +286,7 @@ namespace FenveTo
                             }
                         }
 
-                        KcastHelperClass.enumLanguages language = registryInfo.Language;
-                        switch (language)
+                        switch (registryInfo.Language)
                         {
                             case KcastHelperClass.enumLanguages.EN:
                             case KcastHelperClass.enumLanguages.FR:
