@@ -377,9 +377,9 @@ namespace FenveTo
         private void updateChartPeriodsToolTipText()
         {
             var tooltipText = string.Empty;
-            var tooltipText0 = string.Empty;
+            var itemTooltipText = string.Empty;
             var viewText = string.Empty;
-            var displayVerb = string.Empty;
+            var displayText = string.Empty;
             var hourText = string.Empty;
             var dayText = string.Empty;
             var monthText = string.Empty;
@@ -392,7 +392,7 @@ namespace FenveTo
             try
             {
                 viewText = Properties.Resources.ToolTip_ViewChart;
-                displayVerb = Properties.Resources.ToolTip_DisplayChart;
+                displayText = Properties.Resources.ToolTip_DisplayChart;
                 hourText = Properties.Resources.Hour;
                 dayText = Properties.Resources.Day;
                 yearText = Properties.Resources.Year;
@@ -466,17 +466,17 @@ namespace FenveTo
                                         {
                                             case KcastHelperClass.enumChartPeriods._24h:
                                             case KcastHelperClass.enumChartPeriods._3d:
-                                                tooltipText0 = string.Format(viewText, "30", dayText, "{0}"); break;
+                                                itemTooltipText = string.Format(viewText, "30", dayText, "{0}"); break;
                                             case KcastHelperClass.enumChartPeriods._3650d:
-                                                tooltipText0 = string.Format(viewText, "5", yearText, "{0}"); break;
+                                                itemTooltipText = string.Format(viewText, "5", yearText, "{0}"); break;
                                             default:
                                                 // Here the item name is already filled in. The
                                                 // Format below then finds no placeholder left and
                                                 // leaves the text unchanged, as long as the name
                                                 // holds no braces.
-                                                tooltipText0 = string.Format(tooltipText, itemDet.PriceInfo.ItemName.ToLower()); break;
+                                                itemTooltipText = string.Format(tooltipText, itemDet.PriceInfo.ItemName.ToLower()); break;
                                         }
-                                        itemDet.TooltipText = string.Format(tooltipText0, itemDet.PriceInfo.ItemName.ToLower());
+                                        itemDet.TooltipText = string.Format(itemTooltipText, itemDet.PriceInfo.ItemName.ToLower());
                                     }
                                     else
                                     {
@@ -497,8 +497,8 @@ namespace FenveTo
                                     // other period it follows the tab's text.
                                     if (((BMPriceInfoClass)itemDet.PriceInfo).Item == KcastHelperClass.enumBaseMetals.ur && chartPeriod == KcastHelperClass.enumChartPeriods._24h)
                                     {
-                                        tooltipText0 = string.Format(viewText, "30", dayText, "{0}");
-                                        itemDet.TooltipText = string.Format(tooltipText0, itemDet.PriceInfo.ItemName.ToLower());
+                                        itemTooltipText = string.Format(viewText, "30", dayText, "{0}");
+                                        itemDet.TooltipText = string.Format(itemTooltipText, itemDet.PriceInfo.ItemName.ToLower());
                                     }
                                     else
                                     {
@@ -509,7 +509,7 @@ namespace FenveTo
                         }
                         break;
                     case KcastHelperClass.enumItemTypes.OilIndices:
-                        var index0 = 0;
+                        var slot = 0;
                         if (OilIndicesControlList != null)
                         {
                             foreach (var itemDet in OilIndicesControlList)
@@ -519,7 +519,7 @@ namespace FenveTo
                                     // Oil and index tooltips ignore the selected period. GFMS
                                     // always reads 30 days and every other item reads 24 hours.
                                     // Overwriting tooltipText here affects no later step, because
-                                    // the button tooltips use displayVerb instead.
+                                    // the button tooltips use displayText instead.
                                     if (((OilIndexPriceInfoClass)itemDet.PriceInfo).Item == KcastHelperClass.enumOilIndices.GFMS)
                                     {
                                         tooltipText = string.Format(viewText, "30", dayText, "{0}");
@@ -538,27 +538,27 @@ namespace FenveTo
                                     // initializePriceInfoList, slot 0 is CL, slot 1 is DJI, slot 8
                                     // is XAU and slot 13 is GFMS. Reordering the oil and index
                                     // entries in that list moves these headings onto other items.
-                                    if (index0 == 0)
+                                    if (slot == 0)
                                     {
                                         itemDet.SubTitle = Properties.Resources.Label_Oil;
                                     }
-                                    else if (index0 == 1)
+                                    else if (slot == 1)
                                     {
                                         itemDet.SubTitle = Properties.Resources.Label_WorldMajorIndices;
                                         itemDet.EnableMiddleSeparator = true;
                                     }
-                                    else if (index0 == 8)
+                                    else if (slot == 8)
                                     {
                                         itemDet.SubTitle = Properties.Resources.Label_GoldIndices;
                                         itemDet.EnableMiddleSeparator = true;
                                     }
-                                    else if (index0 == 13)
+                                    else if (slot == 13)
                                     {
                                         itemDet.SubTitle = Properties.Resources.Label_BaseMetalsOilIndices;
                                         itemDet.EnableMiddleSeparator = true;
                                     }
                                 }
-                                index0++;
+                                slot++;
                             }
                         }
                         break;
@@ -618,14 +618,14 @@ namespace FenveTo
 
                     // Every period button gets a tooltip whichever period is selected; only the
                     // item name varies.
-                    toolTipText.SetToolTip(button24hrs, string.Format(displayVerb, "24", hourText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button3Days, string.Format(displayVerb, "3", dayText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button30Days, string.Format(displayVerb, "30", dayText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button6Months, string.Format(displayVerb, "6", monthText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button1Year, string.Format(displayVerb, "1", yearText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button5Years, string.Format(displayVerb, "5", yearText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button10Years, string.Format(displayVerb, "10", yearText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button60Days, string.Format(displayVerb, "60", dayText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button24hrs, string.Format(displayText, "24", hourText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button3Days, string.Format(displayText, "3", dayText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button30Days, string.Format(displayText, "30", dayText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button6Months, string.Format(displayText, "6", monthText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button1Year, string.Format(displayText, "1", yearText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button5Years, string.Format(displayText, "5", yearText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button10Years, string.Format(displayText, "10", yearText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button60Days, string.Format(displayText, "60", dayText, itemName.ToLower()));
                 }
             }
             catch (Exception)
