@@ -125,11 +125,11 @@ namespace FenveTo
         /// </summary>
         private KDSBannerInfo createKDSBannerInfo(string baseUri, string[] kdsRawInfo)
         {
-            KDSBannerInfo kdsbInfo = null;
+            KDSBannerInfo bannerInfo = null;
 
             try
             {
-                kdsbInfo = new KDSBannerInfo();
+                bannerInfo = new KDSBannerInfo();
                 // Removes every occurrence of "Base=", not only a leading one, so "Base=x/"
                 // becomes "x/".
                 baseUri = baseUri.Replace("Base=", "");
@@ -185,7 +185,7 @@ namespace FenveTo
                 throw;
             }
 
-            return kdsbInfo;
+            return bannerInfo;
         }
 
     }
@@ -357,13 +357,13 @@ namespace FenveTo
 
         public virtual void SetValues(string[] value)
         {
-            CultureInfo c = CultureInfo.InvariantCulture;
-            var dataArr = value;
+            CultureInfo culture = CultureInfo.InvariantCulture;
+            var fields = value;
             // The timestamp and the numbers below are parsed with the invariant culture, as the
             // feed writes them whatever the machine's regional settings. Element 0 is never read
             // here. A null array throws NullReferenceException, which is why the overrides only
             // call this when value is not null.
-            timestamp = DateTime.Parse(dataArr[1], c);
+            timestamp = DateTime.Parse(fields[1], culture);
 
             // The field layout depends on the item type. Metals use bid, ask, change, percent,
             // low, high at 2 to 7. Oil and indices use bid, change, percent at 2 to 4. Currencies
@@ -373,29 +373,29 @@ namespace FenveTo
             {
                 case KcastHelperClass.enumItemTypes.PreciousMetals:
                 case KcastHelperClass.enumItemTypes.BaseMetals:
-                    currentBid = Convert.ToDouble(dataArr[2], c);
-                    currentAsk = Convert.ToDouble(dataArr[3], c);
-                    change = Convert.ToDouble(dataArr[4], c);
-                    percentChange = Convert.ToDouble(dataArr[5], c);
-                    low = Convert.ToDouble(dataArr[6], c);
-                    high = Convert.ToDouble(dataArr[7], c);
+                    currentBid = Convert.ToDouble(fields[2], culture);
+                    currentAsk = Convert.ToDouble(fields[3], culture);
+                    change = Convert.ToDouble(fields[4], culture);
+                    percentChange = Convert.ToDouble(fields[5], culture);
+                    low = Convert.ToDouble(fields[6], culture);
+                    high = Convert.ToDouble(fields[7], culture);
                     break;
                 // Ask, low and high are not updated for this type.
                 case KcastHelperClass.enumItemTypes.OilIndices:
-                    currentBid = Convert.ToDouble(dataArr[2], c);
-                    change = Convert.ToDouble(dataArr[3], c);
-                    percentChange = Convert.ToDouble(dataArr[4], c);
+                    currentBid = Convert.ToDouble(fields[2], culture);
+                    change = Convert.ToDouble(fields[3], culture);
+                    percentChange = Convert.ToDouble(fields[4], culture);
                     break;
                 case KcastHelperClass.enumItemTypes.Currencies:
-                    ((CurrencyPriceInfoClass)this).RawBid = Convert.ToDouble(dataArr[2], c);
-                    ((CurrencyPriceInfoClass)this).RawAsk = Convert.ToDouble(dataArr[3], c);
-                    currentBid = KcastHelperClass.CalculateCurrencyBidValue(Convert.ToDouble(dataArr[2], c), Convert.ToDouble(dataArr[3], c));
+                    ((CurrencyPriceInfoClass)this).RawBid = Convert.ToDouble(fields[2], culture);
+                    ((CurrencyPriceInfoClass)this).RawAsk = Convert.ToDouble(fields[3], culture);
+                    currentBid = KcastHelperClass.CalculateCurrencyBidValue(Convert.ToDouble(fields[2], culture), Convert.ToDouble(fields[3], culture));
                     // Ask is the reciprocal of the derived bid, not the feed's ask field. A bid of
                     // 1.25 gives an ask of 0.8. A bid of 0 gives positive infinity, because double
                     // division does not throw.
                     currentAsk = 1 / currentBid;
-                    change = Convert.ToDouble(dataArr[4], c);
-                    percentChange = Convert.ToDouble(dataArr[5], c);
+                    change = Convert.ToDouble(fields[4], culture);
+                    percentChange = Convert.ToDouble(fields[5], culture);
                     break;
             }
             // Determines the Change State via Percent Change
