@@ -262,9 +262,9 @@ namespace FenveTo
 
         private void fillPreciousMetalsPanel()
         {
-            PreciousMetalsControlList = new List<ItemDetails>(5);
+            PreciousMetalsControlList = new List<ItemDetails>(KcastHelperClass.PreciousMetalsCount);
             ItemDetails details = null;
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < KcastHelperClass.PreciousMetalsCount; i++)
             {
                 // Only the last row passes true. The Base Metals and Oil/Indices panels follow the
                 // same rule.
@@ -283,9 +283,9 @@ namespace FenveTo
 
         private void fillBaseMetalsPanel()
         {
-            BaseMetalsControlList = new List<ItemDetails>(6);
+            BaseMetalsControlList = new List<ItemDetails>(KcastHelperClass.BaseMetalsCount);
             ItemDetails details = null;
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < KcastHelperClass.BaseMetalsCount; i++)
             {
                 details = new ItemDetails(KcastHelperClass.enumItemTypes.BaseMetals, this, (i == 5) ? true : false);
                 details.Name = "BM" + i.ToString();
@@ -301,9 +301,9 @@ namespace FenveTo
 
         private void fillCurrenciesPanel()
         {
-            CurrenciesControlList = new List<ItemDetails>(14);
+            CurrenciesControlList = new List<ItemDetails>(KcastHelperClass.CurrenciesCount);
             ItemDetails details = null;
-            for (int i = 0; i < 14; i++)
+            for (int i = 0; i < KcastHelperClass.CurrenciesCount; i++)
             {
                 details = new ItemDetails(KcastHelperClass.enumItemTypes.Currencies, this, false);
                 details.Name = "Curr" + i.ToString();
@@ -324,9 +324,9 @@ namespace FenveTo
 
         private void fillOilIndicesPanel()
         {
-            OilIndicesControlList = new List<ItemDetails>(14);
+            OilIndicesControlList = new List<ItemDetails>(KcastHelperClass.OilIndicesCount);
             ItemDetails details = null;
-            for (int i = 0; i < 14; i++)
+            for (int i = 0; i < KcastHelperClass.OilIndicesCount; i++)
             {
                 details = new ItemDetails(KcastHelperClass.enumItemTypes.OilIndices, this, (i == 13) ? true : false);
                 details.Name = "oil" + i.ToString();
