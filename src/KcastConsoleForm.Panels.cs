@@ -522,14 +522,14 @@ namespace FenveTo
             labelDateTime.Text = KcastHelperClass.CurrentLongDateTimeDisplay;
 
             setGroupIconsLabelText();
-            this.button24hrs.Text = "24" + FenveTo.Properties.Resources.Short_Hour;
-            this.button3Days.Text = "3" + FenveTo.Properties.Resources.Short_Day;
-            this.button30Days.Text = "30" + FenveTo.Properties.Resources.Short_Day;
-            this.button60Days.Text = "60" + FenveTo.Properties.Resources.Short_Day;
-            this.button6Months.Text = "6" + FenveTo.Properties.Resources.Short_Month;
-            this.button1Year.Text = "1" + FenveTo.Properties.Resources.Short_Year;
-            this.button5Years.Text = "5" + FenveTo.Properties.Resources.Short_Year;
-            this.button10Years.Text = "10" + FenveTo.Properties.Resources.Short_Year;
+            this.button24hrs.Text = KcastHelperClass._24Hour + FenveTo.Properties.Resources.Short_Hour;
+            this.button3Days.Text = KcastHelperClass._3Day + FenveTo.Properties.Resources.Short_Day;
+            this.button30Days.Text = KcastHelperClass._30Day + FenveTo.Properties.Resources.Short_Day;
+            this.button60Days.Text = KcastHelperClass._60Day + FenveTo.Properties.Resources.Short_Day;
+            this.button6Months.Text = KcastHelperClass._6Month + FenveTo.Properties.Resources.Short_Month;
+            this.button1Year.Text = KcastHelperClass._1Year + FenveTo.Properties.Resources.Short_Year;
+            this.button5Years.Text = KcastHelperClass._5Year + FenveTo.Properties.Resources.Short_Year;
+            this.button10Years.Text = KcastHelperClass._10Year + FenveTo.Properties.Resources.Short_Year;
 
             goldChartToolStripMenuItem.Text = FenveTo.Properties.Resources.PM_Gold;
             silverChartsToolStripMenuItem.Text = FenveTo.Properties.Resources.PM_Silver;

@@ -430,21 +430,21 @@ namespace FenveTo
                         // where the item goes, so each control below can fill in its own name with
                         // a second Format. For _24h the result is the resource text with "24" and
                         // the Hour resource filled in and "{0}" still open.
-                        tooltipText = string.Format(viewText, "24", hourText, "{0}"); break;
+                        tooltipText = string.Format(viewText, KcastHelperClass._24Hour, hourText, "{0}"); break;
                     case KcastHelperClass.enumChartPeriods._3d:
-                        tooltipText = string.Format(viewText, "3", dayText, "{0}"); break;
+                        tooltipText = string.Format(viewText, KcastHelperClass._3Day, dayText, "{0}"); break;
                     case KcastHelperClass.enumChartPeriods._30d:
-                        tooltipText = string.Format(viewText, "30", dayText, "{0}"); break;
+                        tooltipText = string.Format(viewText, KcastHelperClass._30Day, dayText, "{0}"); break;
                     case KcastHelperClass.enumChartPeriods._60d:
-                        tooltipText = string.Format(viewText, "60", dayText, "{0}"); break;
+                        tooltipText = string.Format(viewText, KcastHelperClass._60Day, dayText, "{0}"); break;
                     case KcastHelperClass.enumChartPeriods._180d:
-                        tooltipText = string.Format(viewText, "6", monthText, "{0}"); break;
+                        tooltipText = string.Format(viewText, KcastHelperClass._6Month, monthText, "{0}"); break;
                     case KcastHelperClass.enumChartPeriods._365d:
-                        tooltipText = string.Format(viewText, "1", yearText, "{0}"); break;
+                        tooltipText = string.Format(viewText, KcastHelperClass._1Year, yearText, "{0}"); break;
                     case KcastHelperClass.enumChartPeriods._1825d:
-                        tooltipText = string.Format(viewText, "5", yearText, "{0}"); break;
+                        tooltipText = string.Format(viewText, KcastHelperClass._5Year, yearText, "{0}"); break;
                     case KcastHelperClass.enumChartPeriods._3650d:
-                        tooltipText = string.Format(viewText, "10", yearText, "{0}"); break;
+                        tooltipText = string.Format(viewText, KcastHelperClass._10Year, yearText, "{0}"); break;
                 }
 
                 switch (registryInfo.CurrentTab)
@@ -466,9 +466,9 @@ namespace FenveTo
                                         {
                                             case KcastHelperClass.enumChartPeriods._24h:
                                             case KcastHelperClass.enumChartPeriods._3d:
-                                                itemTooltipText = string.Format(viewText, "30", dayText, "{0}"); break;
+                                                itemTooltipText = string.Format(viewText, KcastHelperClass._30Day, dayText, "{0}"); break;
                                             case KcastHelperClass.enumChartPeriods._3650d:
-                                                itemTooltipText = string.Format(viewText, "5", yearText, "{0}"); break;
+                                                itemTooltipText = string.Format(viewText, KcastHelperClass._5Year, yearText, "{0}"); break;
                                             default:
                                                 // Here the item name is already filled in. The
                                                 // Format below then finds no placeholder left and
@@ -497,7 +497,7 @@ namespace FenveTo
                                     // other period it follows the tab's text.
                                     if (((BMPriceInfoClass)itemDet.PriceInfo).Item == KcastHelperClass.enumBaseMetals.ur && chartPeriod == KcastHelperClass.enumChartPeriods._24h)
                                     {
-                                        itemTooltipText = string.Format(viewText, "30", dayText, "{0}");
+                                        itemTooltipText = string.Format(viewText, KcastHelperClass._30Day, dayText, "{0}");
                                         itemDet.TooltipText = string.Format(itemTooltipText, itemDet.PriceInfo.ItemName.ToLower());
                                     }
                                     else
@@ -522,11 +522,11 @@ namespace FenveTo
                                     // the button tooltips use displayText instead.
                                     if (((OilIndexPriceInfoClass)itemDet.PriceInfo).Item == KcastHelperClass.enumOilIndices.GFMS)
                                     {
-                                        tooltipText = string.Format(viewText, "30", dayText, "{0}");
+                                        tooltipText = string.Format(viewText, KcastHelperClass._30Day, dayText, "{0}");
                                     }
                                     else
                                     {
-                                        tooltipText = string.Format(viewText, "24", hourText, "{0}");
+                                        tooltipText = string.Format(viewText, KcastHelperClass._24Hour, hourText, "{0}");
                                     }
 
                                     // Names are not lowercased on this tab or on Currencies,
@@ -618,14 +618,14 @@ namespace FenveTo
 
                     // Every period button gets a tooltip whichever period is selected; only the
                     // item name varies.
-                    toolTipText.SetToolTip(button24hrs, string.Format(displayText, "24", hourText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button3Days, string.Format(displayText, "3", dayText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button30Days, string.Format(displayText, "30", dayText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button6Months, string.Format(displayText, "6", monthText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button1Year, string.Format(displayText, "1", yearText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button5Years, string.Format(displayText, "5", yearText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button10Years, string.Format(displayText, "10", yearText, itemName.ToLower()));
-                    toolTipText.SetToolTip(button60Days, string.Format(displayText, "60", dayText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button24hrs, string.Format(displayText, KcastHelperClass._24Hour, hourText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button3Days, string.Format(displayText, KcastHelperClass._3Day, dayText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button30Days, string.Format(displayText, KcastHelperClass._30Day, dayText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button6Months, string.Format(displayText, KcastHelperClass._6Month, monthText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button1Year, string.Format(displayText, KcastHelperClass._1Year, yearText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button5Years, string.Format(displayText, KcastHelperClass._5Year, yearText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button10Years, string.Format(displayText, KcastHelperClass._10Year, yearText, itemName.ToLower()));
+                    toolTipText.SetToolTip(button60Days, string.Format(displayText, KcastHelperClass._60Day, dayText, itemName.ToLower()));
                 }
             }
             catch (Exception)
