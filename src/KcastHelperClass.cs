@@ -864,9 +864,9 @@ namespace FenveTo
 					}					
 
 					//recieve new container with response cookies
-					foreach (Cookie cook in webResponse.Cookies)
+					foreach (Cookie cookie in webResponse.Cookies)
 					{
-						appCookieContainer.Add(cook);
+						appCookieContainer.Add(cookie);
 					}
 				}
 				catch (WebException)
@@ -1051,21 +1051,21 @@ namespace FenveTo
 				double oldBid = 0;
 				double oldAsk = 0;
 				
-				double changeLow = 0;
-				double changeHigh = 0;
+				double oldLow = 0;
+				double oldHigh = 0;
 				double oldChange=0;
 
 				oldBid = price.CurrentBid;
 				oldAsk = price.CurrentAsk;
 				oldChange = price.Change;
-				changeLow = price.Low;
-				changeHigh = price.High;
+				oldLow = price.Low;
+				oldHigh = price.High;
 								
 				price.CurrentBid = GetPriceInForeignCurrency(oldBid, currencyPriceInfo);
 				price.CurrentAsk = GetPriceInForeignCurrency(oldAsk, currencyPriceInfo);
 
-				price.Low = GetPriceInForeignCurrency(changeLow, currencyPriceInfo);
-				price.High = GetPriceInForeignCurrency(changeHigh, currencyPriceInfo);
+				price.Low = GetPriceInForeignCurrency(oldLow, currencyPriceInfo);
+				price.High = GetPriceInForeignCurrency(oldHigh, currencyPriceInfo);
 
 				price.Change = GetChangeInForeignCurrency(oldBid, oldChange, currencyPriceInfo);
 
@@ -1153,7 +1153,7 @@ namespace FenveTo
 			{
 				StreamReader reader = null;
 				String[] strElements = null;
-				List<String> sL = null;
+				List<String> configLines = null;
 				KDSBannerInfo info = null;
 				KDSNotificationInfo notificationInfo = null;
 				String[] splitSeparator = new string[]{"||"};
@@ -1170,47 +1170,47 @@ namespace FenveTo
 					}
 
 
-					sL = new List<String>();
+					configLines = new List<String>();
 					while (!reader.EndOfStream)
 					{
-						sL.Add(reader.ReadLine());
+						configLines.Add(reader.ReadLine());
 					}
 					// Closing hands the connection back; an open response holds one of the two
 					// connections per host.
 					reader.Close();
 					
-					if (sL.Count == 0)
+					if (configLines.Count == 0)
 					{
 						eKDSConfigStatus = enumKDSConfigStatus.ConfigFile;
 						return RegistryInfoClass.KDS2ConfigInfoClass.Instance;
 					}
 
-					if (!sL.Contains("[Refresh rate]"))
+					if (!configLines.Contains("[Refresh rate]"))
 					{
 						eKDSConfigStatus = enumKDSConfigStatus.RefreshRate;
 					}
-					if (!sL.Contains("[Data]"))
+					if (!configLines.Contains("[Data]"))
 					{
 						eKDSConfigStatus = enumKDSConfigStatus.Data;
 					}
-					if (!sL.Contains("[charts]"))
+					if (!configLines.Contains("[charts]"))
 					{
 						eKDSConfigStatus = enumKDSConfigStatus.Chart;
 					}
-					if (!sL.Contains("[Banners]"))
+					if (!configLines.Contains("[Banners]"))
 					{
 						eKDSConfigStatus = enumKDSConfigStatus.Banner;
 					}
-					if (!sL.Contains("[Notification]"))
+					if (!configLines.Contains("[Notification]"))
 					{
 						eKDSConfigStatus = enumKDSConfigStatus.Notification;
 					}
 
 
 					//split file sections by line break
-					strElements = new String[sL.Count];
+					strElements = new String[configLines.Count];
 					//place splited strings in array
-					sL.CopyTo(strElements);
+					configLines.CopyTo(strElements);
 
 					//placed contents
 					for (int i = 0; i < strElements.Length; i++)
