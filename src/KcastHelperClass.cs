@@ -411,11 +411,8 @@ namespace FenveTo
 				get
 				{
 					DateTime currentTime = GetFormattedDate(TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow, TimeZoneInfo.Local), false);
-					String currentDateTime;
 
-					currentDateTime = GetDateTimeDisplay(currentTime,LongDateTimeFormat_24);				
-					
-					return currentDateTime;
+					return GetDateTimeDisplay(currentTime,LongDateTimeFormat_24);
 				}
 			}
 			
@@ -548,10 +545,7 @@ namespace FenveTo
 						switch (RegistryInfoClass.Instance.TimeZone)
 						{
 							case enumTimeZones.LocalTime:
-								
-								DateTime local = TimeZoneInfo.ConvertTimeFromUtc(utcTime, TimeZoneInfo.Local);
-
-								newTime = local;
+								newTime = TimeZoneInfo.ConvertTimeFromUtc(utcTime, TimeZoneInfo.Local);
 								break;
 							case enumTimeZones.NewYork:
 								newTime = TimeZoneInfo.ConvertTimeFromUtc(utcTime, estTimeZone);
@@ -906,8 +900,7 @@ namespace FenveTo
 					{
 						using (StreamReader reader = GetHTTPResponse(RegistryInfoClass.KDS2ConfigInfoClass.Instance.DataUri + RefreshRateUri))
 						{
-							String[] strArr = reader.ReadLine().Split(',');
-							refreshTime = Convert.ToInt32(strArr[1]);
+							refreshTime = Convert.ToInt32(reader.ReadLine().Split(',')[1]);
 						}
 					}
 					catch (Exception)
@@ -926,9 +919,7 @@ namespace FenveTo
 			public static bool IsConnectedToInternet()
 			{
 				KcastHelperClass.InternetConnectionState state;
-				bool isConnected = InternetGetConnectedState(out state, 0);
-
-				return isConnected;
+				return InternetGetConnectedState(out state, 0);
 			}
 
 			/// <summary>
@@ -973,10 +964,7 @@ namespace FenveTo
 			/// <returns></returns>
 			private static double getCloseUSDPrice(double currentBid, double change)
 			{
-				double result = 0;
-				result = currentBid - change;
-
-				return result;
+				return currentBid - change;
 			}
 
 			/// <summary>
@@ -988,11 +976,8 @@ namespace FenveTo
 			/// <returns></returns>
 			private static double GetChangeInForeignCurrency(double currentBid, double change, CurrencyPriceInfoClass currentExchangeRatePriceInfo)
 			{
-				double result = 0;				
-				result = (currentBid * getCurrentMidpointExchangeRate(currentExchangeRatePriceInfo)) - 
+				return (currentBid * getCurrentMidpointExchangeRate(currentExchangeRatePriceInfo)) - 
 						 (getCloseUSDPrice(currentBid, change) * getCloseMidpointExchangeRate(currentExchangeRatePriceInfo));
-
-				return result;
 			}
 
 			/// <summary>
@@ -1004,11 +989,8 @@ namespace FenveTo
 			/// <returns></returns>
 			private static double GetPercentChangeInForeignCurrency(double currentBid, double change, CurrencyPriceInfoClass currentExchangeRatePriceInfo)
 			{
-				double result = 0;
-				result = (GetChangeInForeignCurrency(currentBid, change, currentExchangeRatePriceInfo) / 
+				return (GetChangeInForeignCurrency(currentBid, change, currentExchangeRatePriceInfo) / 
 						  (getCloseUSDPrice(currentBid, change) * getCloseMidpointExchangeRate(currentExchangeRatePriceInfo))) * 100;
-
-				return result;
 			}
 
 			/// <summary>
@@ -1019,11 +1001,7 @@ namespace FenveTo
 			/// <returns></returns>
 			private static double GetPriceInForeignCurrency(double price, CurrencyPriceInfoClass currentExchangeRatePriceInfo)
 			{				
-				double result = 0;		
-						
-				result = price * getCurrentMidpointExchangeRate(currentExchangeRatePriceInfo);				
-										
-				return result;
+				return price * getCurrentMidpointExchangeRate(currentExchangeRatePriceInfo);
 			}
 
 			/// <summary>
@@ -1034,11 +1012,7 @@ namespace FenveTo
 			/// <returns></returns>
 			public static double CalculateCurrencyBidValue(double rawBid, double rawAsk)
 			{
-				double returnVal = 0;
-								
-				returnVal = (rawBid + rawAsk) / 2;				
-
-				return returnVal;
+				return (rawBid + rawAsk) / 2;
 			}
 
 			/// <summary>
