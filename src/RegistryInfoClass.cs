@@ -580,14 +580,12 @@ namespace FenveTo
         string PMData;
         RegistryKey restore = null;
         System.Text.StringBuilder data = new System.Text.StringBuilder("");
-        bool tmp;
 
         try
         {
           foreach (bool x in taskbarIcons)
           {
-            tmp = x;
-            data.Append(tmp);
+            data.Append(x);
             data.Append(@"~");
           }
 
@@ -714,14 +712,12 @@ namespace FenveTo
         string BMData;
         RegistryKey restore = null;
         System.Text.StringBuilder data = new System.Text.StringBuilder("");
-        bool tmp;
 
         try
         {
           foreach (bool x in _TaskbarIcons)
           {
-            tmp = x;
-            data.Append(tmp);
+            data.Append(x);
             data.Append(@"~");
           }
 
@@ -852,14 +848,12 @@ namespace FenveTo
         string OilIndexData;
         RegistryKey restore = null;
         System.Text.StringBuilder data = new System.Text.StringBuilder("");
-        bool tmp;
 
         try
         {
           foreach (bool x in _TaskbarIcons)
           {
-            tmp = x;
-            data.Append(tmp);
+            data.Append(x);
             data.Append(@"~");
           }
 
