@@ -117,7 +117,7 @@ namespace FenveTo
           resetInternalValues();
         }
       }
-      catch (Exception e1)
+      catch (Exception)
       {
         resetInternalValues();
       }
@@ -310,12 +310,12 @@ namespace FenveTo
     /// </summary>
     private static string ReadFromRegistry(string key)
     {
-      RegistryKey rk = null;
+      RegistryKey registryKey = null;
       try
       {
         //Read Registry Values
-        rk = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
-        return (string)rk.GetValue(key);
+        registryKey = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
+        return (string)registryKey.GetValue(key);
       }
       catch (System.Exception e)
       {
@@ -323,14 +323,14 @@ namespace FenveTo
       }
       finally
       {
-        rk.Close();
+        registryKey.Close();
       }
     }
 
     public bool WriteToRegistry()
     {
       string GeneralData;
-      RegistryKey restore = null;
+      RegistryKey settingsKey = null;
       System.Text.StringBuilder data = new System.Text.StringBuilder("");
 
       try
@@ -378,8 +378,8 @@ namespace FenveTo
         data.Append(flashIcon);
 
         GeneralData = data.ToString();
-        restore = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
-        restore.SetValue(KcastKey, GeneralData);
+        settingsKey = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
+        settingsKey.SetValue(KcastKey, GeneralData);
 
         // Each market writes a separate value under the same subkey. A market that could not
         // write its value makes the whole save report failure.
@@ -398,20 +398,20 @@ namespace FenveTo
       }
       finally
       {
-        restore.Close();
+        settingsKey.Close();
       }
       return true;
     }
 
     private bool WriteKcastStartUpToRegistry()
     {
-      RegistryKey rk = null;
+      RegistryKey registryKey = null;
       try
       {
-        rk = Registry.CurrentUser.CreateSubKey(KcastStartUpPath);
+        registryKey = Registry.CurrentUser.CreateSubKey(KcastStartUpPath);
 
         // The path is quoted so the Run entry still works when the install folder contains spaces.
-        rk.SetValue(KcastLaunchKey, "\"" + System.Windows.Forms.Application.ExecutablePath + "\"");
+        registryKey.SetValue(KcastLaunchKey, "\"" + System.Windows.Forms.Application.ExecutablePath + "\"");
       }
       catch (Exception e)
       {
@@ -419,20 +419,20 @@ namespace FenveTo
       }
       finally
       {
-        rk.Close();
+        registryKey.Close();
       }
       return true;
     }
 
     private bool DeleteKcastStartUpFromRegistry()
     {
-      RegistryKey rk = null;
+      RegistryKey registryKey = null;
       try
       {
-        rk = Registry.CurrentUser.CreateSubKey(KcastStartUpPath);
+        registryKey = Registry.CurrentUser.CreateSubKey(KcastStartUpPath);
         // Startup is turned off by blanking the value rather than removing it. Success means only
         // that the write went through.
-        rk.SetValue(KcastLaunchKey, "");
+        registryKey.SetValue(KcastLaunchKey, "");
       }
       catch (Exception e)
       {
@@ -440,7 +440,7 @@ namespace FenveTo
       }
       finally
       {
-        rk.Close();
+        registryKey.Close();
       }
 
       return true;
@@ -578,7 +578,7 @@ namespace FenveTo
       public bool WriteToRegistry()
       {
         string PMData;
-        RegistryKey restore = null;
+        RegistryKey settingsKey = null;
         System.Text.StringBuilder data = new System.Text.StringBuilder("");
 
         try
@@ -602,8 +602,8 @@ namespace FenveTo
           data.Append((int)uom);
 
           PMData = data.ToString();
-          restore = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
-          restore.SetValue(PMKey, PMData);
+          settingsKey = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
+          settingsKey.SetValue(PMKey, PMData);
         }
         catch (Exception e)
         {
@@ -611,7 +611,7 @@ namespace FenveTo
         }
         finally
         {
-          restore.Close();
+          settingsKey.Close();
         }
         return true;
       }
@@ -710,7 +710,7 @@ namespace FenveTo
       public bool WriteToRegistry()
       {
         string BMData;
-        RegistryKey restore = null;
+        RegistryKey settingsKey = null;
         System.Text.StringBuilder data = new System.Text.StringBuilder("");
 
         try
@@ -730,8 +730,8 @@ namespace FenveTo
           data.Append((int)_UOM);
 
           BMData = data.ToString();
-          restore = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
-          restore.SetValue(BMKey, BMData);
+          settingsKey = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
+          settingsKey.SetValue(BMKey, BMData);
         }
         catch (Exception e)
         {
@@ -739,7 +739,7 @@ namespace FenveTo
         }
         finally
         {
-          restore.Close();
+          settingsKey.Close();
         }
         return true;
       }
@@ -846,7 +846,7 @@ namespace FenveTo
       public bool WriteToRegistry()
       {
         string OilIndexData;
-        RegistryKey restore = null;
+        RegistryKey settingsKey = null;
         System.Text.StringBuilder data = new System.Text.StringBuilder("");
 
         try
@@ -864,8 +864,8 @@ namespace FenveTo
           data.Append(_GroupIcons);
 
           OilIndexData = data.ToString();
-          restore = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
-          restore.SetValue(CurrencyKey, OilIndexData);
+          settingsKey = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
+          settingsKey.SetValue(CurrencyKey, OilIndexData);
         }
         catch (Exception e)
         {
@@ -873,7 +873,7 @@ namespace FenveTo
         }
         finally
         {
-          restore.Close();
+          settingsKey.Close();
         }
         return true;
       }
@@ -985,7 +985,7 @@ namespace FenveTo
       public bool WriteToRegistry()
       {
         string OilIndexData;
-        RegistryKey restore = null;
+        RegistryKey settingsKey = null;
         System.Text.StringBuilder data = new System.Text.StringBuilder("");
         try
         {
@@ -1000,8 +1000,8 @@ namespace FenveTo
           data.Append(_GroupIcons);
 
           OilIndexData = data.ToString();
-          restore = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
-          restore.SetValue(OilIndexKey, OilIndexData);
+          settingsKey = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
+          settingsKey.SetValue(OilIndexKey, OilIndexData);
         }
         catch (Exception e)
         {
@@ -1009,7 +1009,7 @@ namespace FenveTo
         }
         finally
         {
-          restore.Close();
+          settingsKey.Close();
         }
         return true;
       }
@@ -1179,7 +1179,7 @@ namespace FenveTo
       public bool WriteToRegistry()
       {
         string ConfigData = string.Empty;
-        RegistryKey restore = null;
+        RegistryKey settingsKey = null;
 
         // build a string representation of class data
         System.Text.StringBuilder data = new System.Text.StringBuilder("");
@@ -1216,8 +1216,8 @@ namespace FenveTo
           data = data.Replace(ConfigDelimeter,"", data.Length - 2, ConfigDelimeter.Length);
 
           ConfigData = data.ToString();
-          restore = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
-          restore.SetValue(ConfigKey, ConfigData);
+          settingsKey = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
+          settingsKey.SetValue(ConfigKey, ConfigData);
         }
         catch (Exception e)
         {
@@ -1225,7 +1225,7 @@ namespace FenveTo
         }
         finally
         {
-          restore.Close();
+          settingsKey.Close();
         }
         return true;
       }
