@@ -85,14 +85,14 @@ namespace FenveTo
       try
       {
         //Read General Settings
-        string allKeys = RegistryInfoClass.ReadFromRegistry(RegistryInfoClass.KcastKey);
+        string savedValue = RegistryInfoClass.ReadFromRegistry(RegistryInfoClass.KcastKey);
 
-        if (!string.IsNullOrEmpty(allKeys))
+        if (!string.IsNullOrEmpty(savedValue))
         {
           // Fields are positional and must match the order WriteToRegistry appends them: 13 parts,
           // indices 0 to 12. A missing or unparsable part throws, and the catch then applies
           // defaults to every setting.
-          registryValues = allKeys.Split('~');
+          registryValues = savedValue.Split('~');
 
           this.shutdownTip = Convert.ToBoolean(registryValues[0]);
           this.optionalUpgradeVersionToForget = registryValues[1];
@@ -490,12 +490,12 @@ namespace FenveTo
       #region Read from Registry and set default values
       private PreciousMetalRegistryClass()
       {
-        string allKeys;
-        string[] walkThroughStrings = null;
+        string savedValue;
+        string[] registryValues = null;
         int i = 0;
         try
         {
-          allKeys = RegistryInfoClass.ReadFromRegistry(PMKey);
+          savedValue = RegistryInfoClass.ReadFromRegistry(PMKey);
 
           this.taskbarIcons = new bool[5, 3] { { false, false, true }, 
                                                { false, false, true }, 
@@ -503,24 +503,24 @@ namespace FenveTo
                                                { false, false, true },  
                                                { false, false, true } };
 
-          if (!string.IsNullOrEmpty(allKeys))
+          if (!string.IsNullOrEmpty(savedValue))
           {
-            walkThroughStrings = allKeys.Split('~');
+            registryValues = savedValue.Split('~');
 
             // The saved layout is 15 grid flags, then item, chart period, grouping, currency and
             // unit, 20 parts in all. Changing the grid size moves these fields. A number landing
             // where a flag is expected makes Convert.ToBoolean throw.
-            i = RegistryInfoClass.CopyTo2DArray(walkThroughStrings, ref this.taskbarIcons);
+            i = RegistryInfoClass.CopyTo2DArray(registryValues, ref this.taskbarIcons);
 
-            item = (KcastHelperClass.enumPreciousMetals)(Convert.ToInt32(walkThroughStrings[i]));
+            item = (KcastHelperClass.enumPreciousMetals)(Convert.ToInt32(registryValues[i]));
             i++;
-            chartPeriod = (KcastHelperClass.enumChartPeriods)(Convert.ToInt32(walkThroughStrings[i]));
+            chartPeriod = (KcastHelperClass.enumChartPeriods)(Convert.ToInt32(registryValues[i]));
             i++;
-            groupIcons = Convert.ToBoolean(walkThroughStrings[i]);
+            groupIcons = Convert.ToBoolean(registryValues[i]);
             i++;
-            currency = (KcastHelperClass.enumCurrencies)(Convert.ToInt32(walkThroughStrings[i]));
+            currency = (KcastHelperClass.enumCurrencies)(Convert.ToInt32(registryValues[i]));
             i++;
-            uom = (KcastHelperClass.enumUOMPreciousMetals)(Convert.ToInt32(walkThroughStrings[i]));
+            uom = (KcastHelperClass.enumUOMPreciousMetals)(Convert.ToInt32(registryValues[i]));
           }
         }
         catch (Exception)
@@ -635,12 +635,12 @@ namespace FenveTo
 
       private BaseMetalRegistryClass()
       {
-        string allKeys;
-        string[] walkThroughStrings = null;
+        string savedValue;
+        string[] registryValues = null;
         int i = 0;
         try
         {
-          allKeys = RegistryInfoClass.ReadFromRegistry(BMKey);
+          savedValue = RegistryInfoClass.ReadFromRegistry(BMKey);
 
           this._TaskbarIcons = new bool[6, 3] { { false, false, false }, 
                                                 { false, false, false }, 
@@ -649,21 +649,21 @@ namespace FenveTo
                                                 { false, false, false }, 
                                                 { false, false, false } };
 
-          if (!string.IsNullOrEmpty(allKeys))
+          if (!string.IsNullOrEmpty(savedValue))
           {
-            walkThroughStrings = allKeys.Split('~');
+            registryValues = savedValue.Split('~');
 
             // The saved layout is 18 grid flags, then item, chart period, grouping and unit, 22
             // parts in all.
-            i = RegistryInfoClass.CopyTo2DArray(walkThroughStrings, ref this._TaskbarIcons);
+            i = RegistryInfoClass.CopyTo2DArray(registryValues, ref this._TaskbarIcons);
 
-            _Item = (KcastHelperClass.enumBaseMetals)(Convert.ToInt32(walkThroughStrings[i]));
+            _Item = (KcastHelperClass.enumBaseMetals)(Convert.ToInt32(registryValues[i]));
             i++;
-            _ChartPeriod = (KcastHelperClass.enumChartPeriods)(Convert.ToInt32(walkThroughStrings[i]));
+            _ChartPeriod = (KcastHelperClass.enumChartPeriods)(Convert.ToInt32(registryValues[i]));
             i++;
-            _GroupIcons = Convert.ToBoolean(walkThroughStrings[i]);
+            _GroupIcons = Convert.ToBoolean(registryValues[i]);
             i++;
-            _UOM = (KcastHelperClass.enumUOMBaseMetals)(Convert.ToInt32(walkThroughStrings[i]));
+            _UOM = (KcastHelperClass.enumUOMBaseMetals)(Convert.ToInt32(registryValues[i]));
           }          
         }
         catch (Exception)
@@ -763,12 +763,12 @@ namespace FenveTo
 
       private CurrencyRegistryClass()
       {
-        string allKeys;
-        string[] walkThroughStrings = null;
+        string savedValue;
+        string[] registryValues = null;
         int i = 0;
         try
         {
-          allKeys = RegistryInfoClass.ReadFromRegistry(CurrencyKey);
+          savedValue = RegistryInfoClass.ReadFromRegistry(CurrencyKey);
 
           this._TaskbarIcons = new bool[13, 2] { { false, false }, 
                                                 { false, false }, 
@@ -784,21 +784,21 @@ namespace FenveTo
                                                 { false, false },
                                                 { false, false }};
 
-          if (!string.IsNullOrEmpty(allKeys))
+          if (!string.IsNullOrEmpty(savedValue))
           {
-            walkThroughStrings = allKeys.Split('~');
+            registryValues = savedValue.Split('~');
 
             // The saved layout is 26 grid flags, then item, chart period and grouping, 29 parts in
             // all. When nothing is stored, the item stays CAD from its initializer.
-            i = RegistryInfoClass.CopyTo2DArray(walkThroughStrings, ref this._TaskbarIcons);
+            i = RegistryInfoClass.CopyTo2DArray(registryValues, ref this._TaskbarIcons);
 
-            this._Item = (KcastHelperClass.enumCurrencies)(Convert.ToInt32(walkThroughStrings[i]));
+            this._Item = (KcastHelperClass.enumCurrencies)(Convert.ToInt32(registryValues[i]));
             i++;
 
-            this._ChartPeriod = (KcastHelperClass.enumChartPeriods)(Convert.ToInt32(walkThroughStrings[i]));
+            this._ChartPeriod = (KcastHelperClass.enumChartPeriods)(Convert.ToInt32(registryValues[i]));
             i++;
 
-            this._GroupIcons = Convert.ToBoolean(walkThroughStrings[i]);
+            this._GroupIcons = Convert.ToBoolean(registryValues[i]);
           }          
         }
         catch (Exception)
@@ -845,7 +845,7 @@ namespace FenveTo
 
       public bool WriteToRegistry()
       {
-        string OilIndexData;
+        string CurrencyData;
         RegistryKey settingsKey = null;
         System.Text.StringBuilder data = new System.Text.StringBuilder("");
 
@@ -863,9 +863,9 @@ namespace FenveTo
           data.Append(@"~");
           data.Append(_GroupIcons);
 
-          OilIndexData = data.ToString();
+          CurrencyData = data.ToString();
           settingsKey = Registry.CurrentUser.CreateSubKey(KcastRegistryPath);
-          settingsKey.SetValue(CurrencyKey, OilIndexData);
+          settingsKey.SetValue(CurrencyKey, CurrencyData);
         }
         catch (Exception e)
         {
@@ -896,12 +896,12 @@ namespace FenveTo
       #region Read from Registry and set default values
       private OilIndicesRegistryClass()
       {
-        string allKeys;
-        string[] walkThroughStrings = null;
+        string savedValue;
+        string[] registryValues = null;
         int i = 0;
         try
         {
-          allKeys = RegistryInfoClass.ReadFromRegistry(OilIndexKey);
+          savedValue = RegistryInfoClass.ReadFromRegistry(OilIndexKey);
 
           // The list always starts with exactly 14 flags, whether the value is loaded, defaulted
           // or reset after a failure.
@@ -911,15 +911,15 @@ namespace FenveTo
             this._TaskbarIcons.Add(false);
           }
 
-          if (!string.IsNullOrEmpty(allKeys))
+          if (!string.IsNullOrEmpty(savedValue))
           {
-            walkThroughStrings = allKeys.Split('~');
+            registryValues = savedValue.Split('~');
 
             // A saved value has 16 parts: 14 flags, then item and grouping. The loop stops at 14,
             // so i then points at the item.
-            if (walkThroughStrings.Length > 14)
+            if (registryValues.Length > 14)
             {
-              foreach (var item in walkThroughStrings)
+              foreach (var item in registryValues)
               {
                 _TaskbarIcons[i] = Convert.ToBoolean(item);
                 i++;
@@ -930,10 +930,10 @@ namespace FenveTo
               }
             }
 
-            _Item = (KcastHelperClass.enumOilIndices)(Convert.ToInt32(walkThroughStrings[i]));
+            _Item = (KcastHelperClass.enumOilIndices)(Convert.ToInt32(registryValues[i]));
             i++;
 
-            _GroupIcons = Convert.ToBoolean(walkThroughStrings[i]);
+            _GroupIcons = Convert.ToBoolean(registryValues[i]);
           }
         }
         catch (Exception)
@@ -966,11 +966,11 @@ namespace FenveTo
         // hours for every other index. It has no setter.
         get
         {
-          KcastHelperClass.enumChartPeriods tmp = KcastHelperClass.enumChartPeriods._24h;
+          KcastHelperClass.enumChartPeriods chartPeriod = KcastHelperClass.enumChartPeriods._24h;
           if (_Item == KcastHelperClass.enumOilIndices.GFMS)
-            tmp = KcastHelperClass.enumChartPeriods._30d;
+            chartPeriod = KcastHelperClass.enumChartPeriods._30d;
 
-          return tmp;
+          return chartPeriod;
         }
       }
 
@@ -1049,8 +1049,8 @@ namespace FenveTo
       #region Read from Registry and set default values
       private KDS2ConfigInfoClass()
       {
-        string allKeys;
-        string[] walkThroughStrings = null;
+        string savedValue;
+        string[] registryValues = null;
         string[] mainDelimeter = { ConfigDelimeter };
         string[] notifDelimeter = { NotifDelimeter };
         int count = 0;
@@ -1063,41 +1063,41 @@ namespace FenveTo
           this.bannerData = new List<string>();
           this.notifData = new List<string>();
           this.notification = new List<KcastHelperClass.KDSNotificationInfo>();
-          allKeys = ReadFromRegistry(ConfigKey);
+          savedValue = ReadFromRegistry(ConfigKey);
 
-          if (!string.IsNullOrEmpty(allKeys))
+          if (!string.IsNullOrEmpty(savedValue))
           {
             // Splitting on the whole delimiter string with StringSplitOptions.None keeps empty
             // parts, so every field stays at a fixed position. The layout is [0] refresh rate, [1]
             // charts URI, [2] data URI, [3] banner base URI, [4] to [11] eight banners, [12]
             // update, and [13] to [16] up to four notifications, as many as were saved. Fewer than
             // 13 parts throws, and the catch falls back to the default banners.
-            walkThroughStrings = allKeys.Split(mainDelimeter, StringSplitOptions.None);
+            registryValues = savedValue.Split(mainDelimeter, StringSplitOptions.None);
 
-            refreshRate = Convert.ToInt32(walkThroughStrings[count]) * 1000; //1000 multiplier for main thread timer
+            refreshRate = Convert.ToInt32(registryValues[count]) * 1000; //1000 multiplier for main thread timer
             count++;
-            chartsUri = walkThroughStrings[count].ToString();
+            chartsUri = registryValues[count].ToString();
             count++;
-            dataUri = walkThroughStrings[count].ToString();
+            dataUri = registryValues[count].ToString();
             count++;
-            bannerBaseUri = walkThroughStrings[count].ToString();
+            bannerBaseUri = registryValues[count].ToString();
             count++;
             for (int i = count; i < count + 8; i++)
             {
-              bannerData.Add(walkThroughStrings[i].ToString());
+              bannerData.Add(registryValues[i].ToString());
               // Each banner entry is a comma list, passed with the base URI read just above. That
               // URI must therefore be parsed before the banners.
-              bannerSpots.Add(new KDSBannerInfo(bannerBaseUri, walkThroughStrings[i].ToString().Split(',')));
+              bannerSpots.Add(new KDSBannerInfo(bannerBaseUri, registryValues[i].ToString().Split(',')));
             }
             count += 8;
-            update = walkThroughStrings[count].ToString();
+            update = registryValues[count].ToString();
             count++;
-            for (int i = count; i < count + 4 && i < walkThroughStrings.Length; i++)
+            for (int i = count; i < count + 4 && i < registryValues.Length; i++)
             {
-              notifData.Add(walkThroughStrings[i].ToString());
+              notifData.Add(registryValues[i].ToString());
               // Each notification is split on "||", and the parts are handed to
               // KDSNotificationInfo.
-              notification.Add(new KcastHelperClass.KDSNotificationInfo(walkThroughStrings[i].ToString().Split(notifDelimeter, StringSplitOptions.None)));
+              notification.Add(new KcastHelperClass.KDSNotificationInfo(registryValues[i].ToString().Split(notifDelimeter, StringSplitOptions.None)));
             }
             count += 4;
           }
