@@ -136,7 +136,7 @@ namespace FenveTo
       this.hideIconText = false;
       this.flashIcon = false;
       this.email = string.Empty;
-      this.refreshRate = 30;
+      this.refreshRate = KcastHelperClass.MinRefreshRate;
       this.timeZone = 0;
       // The default refresh rate comes from KcastHelperClass.
       this.refreshRate = KcastHelperClass.ReadMinimumRefreshRate();
@@ -905,8 +905,8 @@ namespace FenveTo
 
           // The list always starts with exactly 14 flags, whether the value is loaded, defaulted
           // or reset after a failure.
-          this._TaskbarIcons = new List<bool>(14);
-          while (this._TaskbarIcons.Count < 14)
+          this._TaskbarIcons = new List<bool>(KcastHelperClass.OilIndicesCount);
+          while (this._TaskbarIcons.Count < KcastHelperClass.OilIndicesCount)
           {
             this._TaskbarIcons.Add(false);
           }
@@ -917,13 +917,13 @@ namespace FenveTo
 
             // A saved value has 16 parts: 14 flags, then item and grouping. The loop stops at 14,
             // so i then points at the item.
-            if (registryValues.Length > 14)
+            if (registryValues.Length > KcastHelperClass.OilIndicesCount)
             {
               foreach (var item in registryValues)
               {
                 _TaskbarIcons[i] = Convert.ToBoolean(item);
                 i++;
-                if (i >= 14)
+                if (i >= KcastHelperClass.OilIndicesCount)
                 {
                   break;
                 }
@@ -938,8 +938,8 @@ namespace FenveTo
         }
         catch (Exception)
         {
-          this._TaskbarIcons = new List<bool>(14);
-          while (this._TaskbarIcons.Count < 14)
+          this._TaskbarIcons = new List<bool>(KcastHelperClass.OilIndicesCount);
+          while (this._TaskbarIcons.Count < KcastHelperClass.OilIndicesCount)
           {
             this._TaskbarIcons.Add(false);
           }
