@@ -590,15 +590,15 @@ namespace FenveTo
 		/// </summary>
 		private void resizeLabelFont(Panel panel)
 		{
-			foreach (Control riddle in panel.Controls)
+			foreach (Control control in panel.Controls)
 			{
-				if (riddle is Panel)
+				if (control is Panel)
 				{
-					resizeLabelFont((Panel)riddle);
+					resizeLabelFont((Panel)control);
 				}
-				if (riddle is Label)
+				if (control is Label)
 				{
-					riddle.Font = new Font("Arial", (riddle.Font.Size - 7.5f), riddle.Font.Style);
+					control.Font = new Font("Arial", (control.Font.Size - 7.5f), control.Font.Style);
 				}
 			}
 		}
