@@ -138,7 +138,7 @@ namespace FenveTo
 			// Holds the lines drawn on the icon: index 0 is the title or header, and indices 1 and
 			// 2 hold prices or labels. createIcon draws only lists with 1 to 3 entries.
 			List<string> iconTextList = null;
-			Stream ms = null;
+			Stream iconStream = null;
 
 			try
 			{
@@ -353,7 +353,7 @@ namespace FenveTo
 				// Grouped buttons show a fixed picture per item type, without prices. With icon
 				// text shown, the picture comes from the embedded resource whose name is held in
 				// the string resources, in its 40 px or 32 px form. With icon text hidden, a
-				// built-in icon is used and ms stays null.
+				// built-in icon is used and iconStream stays null.
 				if (_groupIcons)
 				{
 					Assembly this_exe = System.Reflection.Assembly.LoadFrom(Application.ExecutablePath);
@@ -361,7 +361,7 @@ namespace FenveTo
                     {
                         if (!RegistryInfoClass.Instance.HideIconText)
                         {
-                            ms = this_exe.GetManifestResourceStream(_frmKCast.BigResolution ? Properties.Resources.icon_txt_pm_40 : Properties.Resources.icon_txt_pm_32);
+                            iconStream = this_exe.GetManifestResourceStream(_frmKCast.BigResolution ? Properties.Resources.icon_txt_pm_40 : Properties.Resources.icon_txt_pm_32);
                         }
                         else
                         {
@@ -372,7 +372,7 @@ namespace FenveTo
                     {
                         if (!RegistryInfoClass.Instance.HideIconText)
                         {
-                            ms = this_exe.GetManifestResourceStream(_frmKCast.BigResolution ? Properties.Resources.icon_txt_bm_40 : Properties.Resources.icon_txt_bm_32);
+                            iconStream = this_exe.GetManifestResourceStream(_frmKCast.BigResolution ? Properties.Resources.icon_txt_bm_40 : Properties.Resources.icon_txt_bm_32);
                         }
                         else
                         {
@@ -383,7 +383,7 @@ namespace FenveTo
                     {
                         if (!RegistryInfoClass.Instance.HideIconText)
                         {
-                            ms = this_exe.GetManifestResourceStream(_frmKCast.BigResolution ? Properties.Resources.icon_txt_oil_40 : Properties.Resources.icon_txt_oil_32);
+                            iconStream = this_exe.GetManifestResourceStream(_frmKCast.BigResolution ? Properties.Resources.icon_txt_oil_40 : Properties.Resources.icon_txt_oil_32);
                         }
                         else
                         {
@@ -394,7 +394,7 @@ namespace FenveTo
                     {
                         if (!RegistryInfoClass.Instance.HideIconText)
                         {
-                            ms = this_exe.GetManifestResourceStream(_frmKCast.BigResolution ? Properties.Resources.icon_txt_currencies_40 : Properties.Resources.icon_txt_currencies_32);
+                            iconStream = this_exe.GetManifestResourceStream(_frmKCast.BigResolution ? Properties.Resources.icon_txt_currencies_40 : Properties.Resources.icon_txt_currencies_32);
                         }
                         else
                         {
@@ -402,14 +402,14 @@ namespace FenveTo
                         }
                     }
 
-                    // ms stays null when icon text is hidden, and the built-in icon set above is
+                    // iconStream stays null when icon text is hidden, and the built-in icon set above is
                     // kept.
-                    if (ms != null)
+                    if (iconStream != null)
                     {
                         // GDI+ needs the source stream to stay open while a bitmap made from it is
                         // in use. The stream is therefore closed only in the finally block, after
                         // createIcon has produced the icon and disposed the bitmap.
-                        this.Icon = this.createIcon((Bitmap)Bitmap.FromStream(ms));
+                        this.Icon = this.createIcon((Bitmap)Bitmap.FromStream(iconStream));
                     }
 				}
 				else
@@ -440,10 +440,10 @@ namespace FenveTo
             finally
             {
                 // The resource stream is closed whether or not building the icon succeeded.
-                if (ms != null)
+                if (iconStream != null)
                 {
-                    ms.Close();
-                    ms.Dispose();
+                    iconStream.Close();
+                    iconStream.Dispose();
                 }
             }
 		}
