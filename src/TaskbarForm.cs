@@ -129,8 +129,8 @@ namespace FenveTo
 		{
 			string displayText = null;
 			string changeText = null;
-			string labelBidText = null;
-			string labelAskText = null;
+			string bidCaption = null;
+			string askCaption = null;
 			string dateTimeDisplay = null;
             string pm_bm_oi_pairText = null;
             string percentChangeText = null;
@@ -225,8 +225,8 @@ namespace FenveTo
 				{
 					case KcastHelperClass.enumItemTypes.PreciousMetals:
 					case KcastHelperClass.enumItemTypes.BaseMetals:
-                        labelBidText = Properties.Resources.Bid;
-                        labelAskText = Properties.Resources.Ask;
+                        bidCaption = Properties.Resources.Bid;
+                        askCaption = Properties.Resources.Ask;
 						// Precious and base metals always end with three icon entries. Bid gives
 						// [title, bid, "Bid"], Ask gives [title, ask, "Ask"], and Both gives
 						// [title, bid, ask].
@@ -236,24 +236,24 @@ namespace FenveTo
                                 iconTextList.Add(_priceInfo.CurrentBid.ToString(_priceInfo.TaskbarFormatString));
                                 // The pair text ends with a comma so that changeText can follow it
                                 // directly in displayText.
-                                pm_bm_oi_pairText = string.Format("{0} : {1},", labelBidText.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentBid.ToString(_priceInfo.PriceFormatString));
-                                iconTextList.Add(labelBidText);
+                                pm_bm_oi_pairText = string.Format("{0} : {1},", bidCaption.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentBid.ToString(_priceInfo.PriceFormatString));
+                                iconTextList.Add(bidCaption);
 							    break;
 							case KcastHelperClass.enumBidAsk.Ask:
                                 iconTextList.Add(_priceInfo.CurrentAsk.ToString(_priceInfo.TaskbarFormatString));
-                                pm_bm_oi_pairText = string.Format("{0} : {1},", labelAskText.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentAsk.ToString(_priceInfo.PriceFormatString));
-                                iconTextList.Add(labelAskText);
+                                pm_bm_oi_pairText = string.Format("{0} : {1},", askCaption.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentAsk.ToString(_priceInfo.PriceFormatString));
+                                iconTextList.Add(askCaption);
 							    break;
 						    case KcastHelperClass.enumBidAsk.Both:
                                 iconTextList.Add(_priceInfo.CurrentBid.ToString(_priceInfo.TaskbarFormatString));
                                 iconTextList.Add(_priceInfo.CurrentAsk.ToString(_priceInfo.TaskbarFormatString));
-                                pm_bm_oi_pairText = string.Format("{0} : {1}, {2} : {3},", labelBidText.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentBid.ToString(_priceInfo.PriceFormatString), labelAskText.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentAsk.ToString(_priceInfo.PriceFormatString));
+                                pm_bm_oi_pairText = string.Format("{0} : {1}, {2} : {3},", bidCaption.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentBid.ToString(_priceInfo.PriceFormatString), askCaption.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentAsk.ToString(_priceInfo.PriceFormatString));
 							    break;
 						}
 
 						this.labelItemName.Text = _priceInfo.ItemName;
-						this.labelBidText.Text = labelBidText;
-						this.labelAskText.Text = labelAskText;
+						this.labelBidText.Text = bidCaption;
+						this.labelAskText.Text = askCaption;
 						this.labelLowText.Text = Properties.Resources.Label_Low;
 						this.labelHighText.Text = Properties.Resources.Label_High;
 						this.labelLow.Text = _priceInfo.Low.ToString(_priceInfo.PriceFormatString);
@@ -300,15 +300,15 @@ namespace FenveTo
 						this.labelAskText.Visible = false;
 						if (((OilIndexPriceInfoClass)_priceInfo).Item == KcastHelperClass.enumOilIndices.CL)
 						{
-                            labelBidText = Properties.Resources.Label_OilPrice;
+                            bidCaption = Properties.Resources.Label_OilPrice;
 						}
 						else
 						{
-                            labelBidText = Properties.Resources.Label_IndexValue;
+                            bidCaption = Properties.Resources.Label_IndexValue;
 						}
-						this.labelBidText.Text = labelBidText; 
+						this.labelBidText.Text = bidCaption; 
 						this.labelClickToViewChart.Text = string.Format(Properties.Resources.ToolTip_ViewItemChart, _priceInfo.ItemName.Replace("&", "&&"));
-                        displayText = string.Format("{0} - {1} {2} : {3}, {4}", dateTimeDisplay, _priceInfo.ItemName, labelBidText.ToLower(System.Globalization.CultureInfo.InvariantCulture), _priceInfo.CurrentBid.ToString(_priceInfo.PriceFormatString), changeText);   
+                        displayText = string.Format("{0} - {1} {2} : {3}, {4}", dateTimeDisplay, _priceInfo.ItemName, bidCaption.ToLower(System.Globalization.CultureInfo.InvariantCulture), _priceInfo.CurrentBid.ToString(_priceInfo.PriceFormatString), changeText);   
 						break;
 					case KcastHelperClass.enumItemTypes.Currencies:
 						// The bid and ask text labels carry the full rate sentences, "{bid}
