@@ -460,7 +460,7 @@ namespace FenveTo
         {
             setNoInternetOverlayIcon(KcastHelperClass.ConnectionStatus != KcastHelperClass.enumConnectionStatus.OK);
             UpdateTaskbarData();
-            Microsoft.WindowsAPICodePack.Taskbar.TaskbarManager.Instance.TabbedThumbnail.SetThumbnailClip(this.Handle, new Rectangle((int)panelTaskbar.Location.X, (int)panelTaskbar.Location.Y, (int)panelTaskbar.Width, (int)panelTaskbar.Height));
+            Microsoft.WindowsAPICodePack.Taskbar.TaskbarManager.Instance.TabbedThumbnail.SetThumbnailClip(this.Handle, new Rectangle(panelTaskbar.Location.X, panelTaskbar.Location.Y, panelTaskbar.Width, panelTaskbar.Height));
             InProgress = false;
         }
 
@@ -770,7 +770,7 @@ namespace FenveTo
                 // GetHicon creates an unmanaged icon handle that Icon.FromHandle does not own. The
                 // clone is the icon that gets returned, and the original handle is freed with
                 // DestroyIcon in the finally block.
-                handle = (bmp as Bitmap).GetHicon();
+                handle = bmp.GetHicon();
                 icon = System.Drawing.Icon.FromHandle(handle).Clone() as System.Drawing.Icon;
 			}
 			catch (Exception)
