@@ -132,7 +132,7 @@ namespace FenveTo
 			string bidCaption = null;
 			string askCaption = null;
 			string dateTimeDisplay = null;
-            string pm_bm_oi_pairText = null;
+            string bidAskPairText = null;
             string percentChangeText = null;
             string changeLabelText = null;
 			// Holds the lines drawn on the icon: index 0 is the title or header, and indices 1 and
@@ -236,18 +236,18 @@ namespace FenveTo
                                 iconTextList.Add(_priceInfo.CurrentBid.ToString(_priceInfo.TaskbarFormatString));
                                 // The pair text ends with a comma so that changeText can follow it
                                 // directly in displayText.
-                                pm_bm_oi_pairText = string.Format("{0} : {1},", bidCaption.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentBid.ToString(_priceInfo.PriceFormatString));
+                                bidAskPairText = string.Format("{0} : {1},", bidCaption.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentBid.ToString(_priceInfo.PriceFormatString));
                                 iconTextList.Add(bidCaption);
 							    break;
 							case KcastHelperClass.enumBidAsk.Ask:
                                 iconTextList.Add(_priceInfo.CurrentAsk.ToString(_priceInfo.TaskbarFormatString));
-                                pm_bm_oi_pairText = string.Format("{0} : {1},", askCaption.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentAsk.ToString(_priceInfo.PriceFormatString));
+                                bidAskPairText = string.Format("{0} : {1},", askCaption.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentAsk.ToString(_priceInfo.PriceFormatString));
                                 iconTextList.Add(askCaption);
 							    break;
 						    case KcastHelperClass.enumBidAsk.Both:
                                 iconTextList.Add(_priceInfo.CurrentBid.ToString(_priceInfo.TaskbarFormatString));
                                 iconTextList.Add(_priceInfo.CurrentAsk.ToString(_priceInfo.TaskbarFormatString));
-                                pm_bm_oi_pairText = string.Format("{0} : {1}, {2} : {3},", bidCaption.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentBid.ToString(_priceInfo.PriceFormatString), askCaption.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentAsk.ToString(_priceInfo.PriceFormatString));
+                                bidAskPairText = string.Format("{0} : {1}, {2} : {3},", bidCaption.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentBid.ToString(_priceInfo.PriceFormatString), askCaption.ToLower(System.Globalization.CultureInfo.CurrentCulture), _priceInfo.CurrentAsk.ToString(_priceInfo.PriceFormatString));
 							    break;
 						}
 
@@ -277,7 +277,7 @@ namespace FenveTo
 
                         // Gives the window text, for example "{date} - {item} bid : {bid}, ask :
                         // {ask}, {change}".
-                        displayText = string.Format("{0} - {1} {2} {3}", dateTimeDisplay, _priceInfo.ItemName, pm_bm_oi_pairText, changeText);
+                        displayText = string.Format("{0} - {1} {2} {3}", dateTimeDisplay, _priceInfo.ItemName, bidAskPairText, changeText);
 						// The icon fits about 7 characters per line (see the padding in
 						// getUpdatedTextAndPosition). If either line is longer, for example
 						// "1234.567" at 8 characters, both lines are replaced by the currency text
