@@ -273,7 +273,7 @@ namespace FenveTo {
 			// Convert.ToInt32 throw.
 			if(!string.IsNullOrEmpty(textBox1.Text))
 				minRefreshRate = Convert.ToInt32(textBox1.Text);
-			int start = minRefreshRate;
+			int stepRate = minRefreshRate;
 			int end = getTrackBarMaxValue(minRefreshRate);
 			refreshPriceTrackBar.Maximum = end;
 			trackBarValues = new List<int>(end);
@@ -281,11 +281,11 @@ namespace FenveTo {
 			// 60 s is reached, then by whole minutes. With 30 this gives 30, 60, 120, ... 1800.
 			// With 15 it gives 15, 30, 45, 60, 120, ... 1800.
 			for(int i = 0;i <= end;i++) {
-				trackBarValues.Add(start);
-				if(start < 60)
-					start = start + minRefreshRate;
+				trackBarValues.Add(stepRate);
+				if(stepRate < 60)
+					stepRate = stepRate + minRefreshRate;
 				else
-					start = start + 60;
+					stepRate = stepRate + 60;
 			}
 			// A stored rate missing from the list maps to index 0, the fastest rate.
 			refreshPriceTrackBar.Value = getCurrentTrackValue(RegistryInfoClass.Instance.RefreshRate);
@@ -299,9 +299,9 @@ namespace FenveTo {
 		/// </summary>
 		private int getCurrentTrackValue(int refreshRate) {
 			int result = 0;
-			foreach(int i in trackBarValues) {
-				if(i == refreshRate)
-					result = trackBarValues.IndexOf(i);
+			foreach(int stepRate in trackBarValues) {
+				if(stepRate == refreshRate)
+					result = trackBarValues.IndexOf(stepRate);
 			}
 			return result;
 		}
@@ -385,44 +385,44 @@ namespace FenveTo {
 			try {
 				// The names in Properties.Resources are used as manifest resource names of the
 				// running executable.
-				Assembly a = Assembly.LoadFrom(Application.ExecutablePath);
+				Assembly assembly = Assembly.LoadFrom(Application.ExecutablePath);
 				if(hideText) {
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style1_green_hide);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style1_green_hide);
 					picStyle1_Green.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style1_red_hide);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style1_red_hide);
 					picStyle1_Red.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style1_gray_hide);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style1_gray_hide);
 					picStyle1_Gray.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style2_green_hide);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style2_green_hide);
 					picStyle2_Green.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style2_red_hide);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style2_red_hide);
 					picStyle2_Red.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style2_gray_hide);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style2_gray_hide);
 					picStyle2_Gray.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style3_green_hide);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style3_green_hide);
 					picStyle3_Green.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style3_red_hide);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style3_red_hide);
 					picStyle3_Red.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style3_gray_hide);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style3_gray_hide);
 					picStyle3_Gray.Image = Image.FromStream(stream);
 				} else {
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style1_green);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style1_green);
 					picStyle1_Green.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style1_red);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style1_red);
 					picStyle1_Red.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style1_gray);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style1_gray);
 					picStyle1_Gray.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style2_green);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style2_green);
 					picStyle2_Green.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style2_red);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style2_red);
 					picStyle2_Red.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style2_gray);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style2_gray);
 					picStyle2_Gray.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style3_green);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style3_green);
 					picStyle3_Green.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style3_red);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style3_red);
 					picStyle3_Red.Image = Image.FromStream(stream);
-					stream = a.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style3_gray);
+					stream = assembly.GetManifestResourceStream(FenveTo.Properties.Resources.demo_icon_style3_gray);
 					picStyle3_Gray.Image = Image.FromStream(stream);
 				}
 			} finally {
