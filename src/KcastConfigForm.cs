@@ -266,7 +266,7 @@ namespace FenveTo {
 		/// DivideByZeroException.
 		/// </summary>
 		private int getTrackBarMaxValue(int minRefreshRate) {
-			return (int)((60 / minRefreshRate) + 28);
+			return (60 / minRefreshRate) + 28;
 		}
 		private void populateTrackBarValues(int minRefreshRate) {
 			// A number in textBox1 overrides the argument. Text that isn't an integer makes
@@ -322,7 +322,7 @@ namespace FenveTo {
 			// time.
 			foreach(Control c in ctrl.Controls) {
 				if(c is Panel)
-					resizeLabelFont((Panel)c);
+					resizeLabelFont(c);
 				c.Font = new Font("Arial", c.Font.Size - 1, c.Font.Style);
 			}
 			radioButtonGreenUp.Font = new Font("Arial", radioButtonGreenUp.Font.Size - 1, radioButtonGreenUp.Font.Style);
