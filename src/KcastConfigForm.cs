@@ -455,7 +455,7 @@ namespace FenveTo {
 			return refreshRate;
 		}
 		private void button1_Click_1(object sender, EventArgs e) {
-			populateTrackBarValues(30);
+			populateTrackBarValues(KcastHelperClass.MinRefreshRate);
 		}
 
 		private System.ComponentModel.IContainer components = null;
