@@ -360,7 +360,7 @@ namespace FenveTo {
 			launchKcastCheckBox.Text = global::FenveTo.Properties.Resources.LaunchKcast;
 			// Fixed at 30 minutes, which is the last slider step whenever minRefreshRate divides
 			// 60 (see getTrackBarMaxValue).
-			labelMaxRefreshRate.Text = String.Format("{0}{1}{2}", 30.ToString(), spaces, global::FenveTo.Properties.Resources.Minutes);
+			labelMaxRefreshRate.Text = String.Format("{0}{1}{2}", KcastHelperClass.MaxRefreshRate.ToString(), spaces, global::FenveTo.Properties.Resources.Minutes);
 			labelKcastConfigTitle.Text = String.Format("{0}{1}{2}", FenveTo.Properties.Resources.Configure, spaces, KcastHelperClass.AssemblyProduct);
 			labelRefreshPrice.Text = FenveTo.Properties.Resources.Label_RefreshPrice;
 			toolTipKcastConfig.SetToolTip(comboBoxTimeZone, FenveTo.Properties.Resources.ToolTip_Timezone);
