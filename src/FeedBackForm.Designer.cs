@@ -6,7 +6,6 @@ namespace FenveTo
 
     partial class FeedBackForm : Form
     {
-        #region C#
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -223,6 +222,5 @@ namespace FenveTo
         private Label labelTitle;
         private PictureBox buttonTelbenoFeedbackClose;
         private PictureBox pictureBox1;
-        #endregion
     }
 }

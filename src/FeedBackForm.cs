@@ -8,7 +8,6 @@ namespace FenveTo
 
     public partial class FeedBackForm : Form
     {
-        #region C#
         public static bool OpenedInstance;
         private bool clearTextBox = true;
 
@@ -260,6 +259,5 @@ namespace FenveTo
             OpenedInstance = false;
             base.OnFormClosing(e);
         }
-        #endregion
     }
 }
