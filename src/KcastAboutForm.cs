@@ -109,7 +109,7 @@ namespace FenveTo
                 // The recursive call handles the nested panel's children, and the line below
                 // shrinks the panel itself.
                 if (c is Panel)
-                    resizeLabelFont((Panel)c);
+                    resizeLabelFont(c);
                 c.Font = new Font(font, c.Font.Size - 1, c.Font.Style);
             }
         }

@@ -868,11 +868,11 @@ namespace FenveTo
             {
                 if (controlItem is Panel)
                 {
-                    this.resizeLabelFont((Panel)controlItem);
+                    this.resizeLabelFont(controlItem);
                 }
                 if (controlItem is GroupBox)
                 {
-                    this.resizeLabelFont((GroupBox)controlItem);
+                    this.resizeLabelFont(controlItem);
                 }
                 switch (RegistryInfoClass.Instance.Language)
                 {
