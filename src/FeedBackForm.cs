@@ -73,7 +73,7 @@ namespace FenveTo
             {
                 if (control is Panel)
                 {
-                    this.resizeLabelFont((Panel)control);
+                    this.resizeLabelFont(control);
                 }
 
                 if (control != this.sendButton)
