@@ -102,15 +102,13 @@ namespace FenveTo
         /// </summary>
         private void resizeLabelFont(Control ctrl)
         {
-            string font = "Arial";
-
             foreach (Control c in ctrl.Controls)
             {
                 // The recursive call handles the nested panel's children, and the line below
                 // shrinks the panel itself.
                 if (c is Panel)
                     resizeLabelFont(c);
-                c.Font = new Font(font, c.Font.Size - 1, c.Font.Style);
+                c.Font = new Font("Arial", c.Font.Size - 1, c.Font.Style);
             }
         }
         #endregion
