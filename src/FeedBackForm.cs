@@ -217,8 +217,8 @@ namespace FenveTo
 
         private bool validateEmail(string sEmail)
         {
-            Regex name = new Regex(@"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
-            Match m = name.Match(sEmail);
+            Regex emailPattern = new Regex(@"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+            Match m = emailPattern.Match(sEmail);
 
             if (m.Success && m.Value.Equals(sEmail))
             {
