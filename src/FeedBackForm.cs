@@ -193,7 +193,7 @@ namespace FenveTo
 
             // Each value is escaped. For example, "a b&c" becomes "a%20b%26c". The message is at
             // most 500 characters because of the MaxLength setting.
-            string feedbackURI = String.Format("http://feedback.example/scripts/feedback/comments.pl?type={0}&comment={1}&ver={2}&email={3}", feedbackCategory, Uri.EscapeDataString(feedBackMessage.Text), Uri.EscapeDataString(KcastHelperClass.AssemblyVersion ?? String.Empty), Uri.EscapeDataString(emailTextBox.Text));
+            string feedbackURI = String.Format(KcastHelperClass.FeedbackUri, feedbackCategory, Uri.EscapeDataString(feedBackMessage.Text), Uri.EscapeDataString(KcastHelperClass.AssemblyVersion ?? String.Empty), Uri.EscapeDataString(emailTextBox.Text));
 
             WebBrowser feedbackBrowser = new WebBrowser();
             // Disposed with the form, which stays open while the request is sent.

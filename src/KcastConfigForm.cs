@@ -59,10 +59,10 @@ namespace FenveTo {
 			
 			// The order must match enumLanguages, because the selected index is cast straight to
 			// that enum.
-			languageList.Items.Add("English");
-			languageList.Items.Add("français");
-			languageList.Items.Add("简体中文");
-			languageList.Items.Add("繁體中文");
+			languageList.Items.Add(KcastHelperClass.Language_En);
+			languageList.Items.Add(KcastHelperClass.Language_Fr);
+			languageList.Items.Add(KcastHelperClass.Language_Cn);
+			languageList.Items.Add(KcastHelperClass.Language_Hk);
 
 			// This fires languageList_SelectedIndexChanged, which checks a colour radio button
 			// from the language. The stored IconColor switch further down must stay after it, or

@@ -747,7 +747,7 @@ namespace FenveTo
                     // styles below are still applied.
                     if (RegistryInfoClass.KDS2ConfigInfoClass.Instance != null)
                     {
-                        chartUrl = string.Format(RegistryInfoClass.KDS2ConfigInfoClass.Instance.ChartsUri + "live/{0}/438_235/{1}_{2}_{3}_{4}.gif", itemName.ToString(), registryInfo.PreciousMetalsRegistry.Item.ToString(), registryInfo.PreciousMetalsRegistry.ChartPeriod.ToString(), registryInfo.PreciousMetalsRegistry.Currency.ToString(), registryInfo.PreciousMetalsRegistry.UOM.ToString());
+                        chartUrl = string.Format(RegistryInfoClass.KDS2ConfigInfoClass.Instance.ChartsUri + KcastHelperClass.PreciousMetalChartUrl, itemName.ToString(), registryInfo.PreciousMetalsRegistry.Item.ToString(), registryInfo.PreciousMetalsRegistry.ChartPeriod.ToString(), registryInfo.PreciousMetalsRegistry.Currency.ToString(), registryInfo.PreciousMetalsRegistry.UOM.ToString());
                     }
 
                     break;
@@ -766,7 +766,7 @@ namespace FenveTo
                     }
                     if (RegistryInfoClass.KDS2ConfigInfoClass.Instance != null)
                     {
-                        chartUrl = string.Format(RegistryInfoClass.KDS2ConfigInfoClass.Instance.ChartsUri + "live/base/438_235/{0}_{1}_usd_{2}.gif", registryInfo.BaseMetalsRegistry.Item.ToString(), registryInfo.BaseMetalsRegistry.ChartPeriod.ToString(), registryInfo.BaseMetalsRegistry.UOM.ToString());
+                        chartUrl = string.Format(RegistryInfoClass.KDS2ConfigInfoClass.Instance.ChartsUri + KcastHelperClass.BaseMetalChartUrl, registryInfo.BaseMetalsRegistry.Item.ToString(), registryInfo.BaseMetalsRegistry.ChartPeriod.ToString(), registryInfo.BaseMetalsRegistry.UOM.ToString());
                     }
                     chartPeriod = registryInfo.BaseMetalsRegistry.ChartPeriod;
                     break;
@@ -775,7 +775,7 @@ namespace FenveTo
                 case KcastHelperClass.enumItemTypes.OilIndices:
                     if (RegistryInfoClass.KDS2ConfigInfoClass.Instance != null)
                     {
-                        chartUrl = string.Format(RegistryInfoClass.KDS2ConfigInfoClass.Instance.ChartsUri + "live/indexes/438_235/{0}_{1}.gif", registryInfo.OilIndicesRegistry.Item.ToString(), registryInfo.OilIndicesRegistry.ChartPeriod.ToString());
+                        chartUrl = string.Format(RegistryInfoClass.KDS2ConfigInfoClass.Instance.ChartsUri + KcastHelperClass.OilIndicesChartUrl, registryInfo.OilIndicesRegistry.Item.ToString(), registryInfo.OilIndicesRegistry.ChartPeriod.ToString());
                     }
                     chartPeriod = registryInfo.OilIndicesRegistry.ChartPeriod;
                     break;
@@ -788,7 +788,7 @@ namespace FenveTo
                         // Remove(0, 1) strips the leading underscore from the period name, so
                         // "_30d" with EUR gives "30d-EUR.gif". Unlike the other tabs, the period
                         // comes before the item here.
-                        chartUrl = string.Format(RegistryInfoClass.KDS2ConfigInfoClass.Instance.ChartsUri + "live/exch/438_235/{0}-{1}.gif", registryInfo.CurrenciesRegistry.ChartPeriod.ToString().Remove(0, 1), registryInfo.CurrenciesRegistry.Item.ToString());
+                        chartUrl = string.Format(RegistryInfoClass.KDS2ConfigInfoClass.Instance.ChartsUri + KcastHelperClass.CurrenciesChartUrl, registryInfo.CurrenciesRegistry.ChartPeriod.ToString().Remove(0, 1), registryInfo.CurrenciesRegistry.Item.ToString());
                     }
                     chartPeriod = registryInfo.CurrenciesRegistry.ChartPeriod;
                     break;

@@ -596,7 +596,7 @@ namespace FenveTo
                     {
                         this.rotateRefreshButton();
 
-                        feedReader = KcastHelperClass.GetHTTPResponse(RegistryInfoClass.KDS2ConfigInfoClass.Instance.DataUri + "getDataFeed?symbol=AU,AG,PT,PD,RH,CU,NI,AL,ZN,PB,UR,CL,DJI,IXIC,SPX,USDX,NYA,GSPTSE,N225,XAU,HUI,GOX,JGLDX,SPTTGD,GFMS,USD,CAD,INR,AUD,EUR,GBP,JPY,CHF,ZAR,CNY,BRL,MXN,HKD,RUB&apikey=YOUR_API_KEY");
+                        feedReader = KcastHelperClass.GetHTTPResponse(RegistryInfoClass.KDS2ConfigInfoClass.Instance.DataUri + KcastHelperClass.AllItemsPricesUri);
 
                         if (priceInfoList != null)
                         {

@@ -205,7 +205,7 @@ namespace FenveTo
             {
                 try
                 {
-                    StreamReader marketStatusStream = KcastHelperClass.GetHTTPResponse(string.Concat(RegistryInfoClass.KDS2ConfigInfoClass.Instance.DataUri, "getMarketStatus?apikey=YOUR_API_KEY"));
+                    StreamReader marketStatusStream = KcastHelperClass.GetHTTPResponse(string.Concat(RegistryInfoClass.KDS2ConfigInfoClass.Instance.DataUri, KcastHelperClass.MarketStatusUri));
                     strResponse = marketStatusStream.ReadLine().Trim();
                     // Closing hands the connection back; an open response holds one of the two
                     // connections per host.

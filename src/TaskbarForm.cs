@@ -194,7 +194,7 @@ namespace FenveTo
                 {
                     iconTextList.Add(_priceInfo.TaskbarTitle);
                 }
-                dateTimeDisplay = KcastHelperClass.GetDateTimeDisplay(_priceInfo.Timestamp, "ddd, d-MMM-yyyy HH:mm");
+                dateTimeDisplay = KcastHelperClass.GetDateTimeDisplay(_priceInfo.Timestamp, KcastHelperClass.MediumDateTimeFormat_24);
 				// The thumbnail uses the full PriceFormatString. The icon lines use the shorter
 				// TaskbarFormatString.
 				labelBid.Text = _priceInfo.CurrentBid.ToString(_priceInfo.PriceFormatString);
