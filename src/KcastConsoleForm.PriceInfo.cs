@@ -358,12 +358,11 @@ namespace FenveTo
         public virtual void SetValues(string[] value)
         {
             CultureInfo culture = CultureInfo.InvariantCulture;
-            var fields = value;
             // The timestamp and the numbers below are parsed with the invariant culture, as the
             // feed writes them whatever the machine's regional settings. Element 0 is never read
             // here. A null array throws NullReferenceException, which is why the overrides only
             // call this when value is not null.
-            timestamp = DateTime.Parse(fields[1], culture);
+            timestamp = DateTime.Parse(value[1], culture);
 
             // The field layout depends on the item type. Metals use bid, ask, change, percent,
             // low, high at 2 to 7. Oil and indices use bid, change, percent at 2 to 4. Currencies
@@ -373,29 +372,29 @@ namespace FenveTo
             {
                 case KcastHelperClass.enumItemTypes.PreciousMetals:
                 case KcastHelperClass.enumItemTypes.BaseMetals:
-                    currentBid = Convert.ToDouble(fields[2], culture);
-                    currentAsk = Convert.ToDouble(fields[3], culture);
-                    change = Convert.ToDouble(fields[4], culture);
-                    percentChange = Convert.ToDouble(fields[5], culture);
-                    low = Convert.ToDouble(fields[6], culture);
-                    high = Convert.ToDouble(fields[7], culture);
+                    currentBid = Convert.ToDouble(value[2], culture);
+                    currentAsk = Convert.ToDouble(value[3], culture);
+                    change = Convert.ToDouble(value[4], culture);
+                    percentChange = Convert.ToDouble(value[5], culture);
+                    low = Convert.ToDouble(value[6], culture);
+                    high = Convert.ToDouble(value[7], culture);
                     break;
                 // Ask, low and high are not updated for this type.
                 case KcastHelperClass.enumItemTypes.OilIndices:
-                    currentBid = Convert.ToDouble(fields[2], culture);
-                    change = Convert.ToDouble(fields[3], culture);
-                    percentChange = Convert.ToDouble(fields[4], culture);
+                    currentBid = Convert.ToDouble(value[2], culture);
+                    change = Convert.ToDouble(value[3], culture);
+                    percentChange = Convert.ToDouble(value[4], culture);
                     break;
                 case KcastHelperClass.enumItemTypes.Currencies:
-                    ((CurrencyPriceInfoClass)this).RawBid = Convert.ToDouble(fields[2], culture);
-                    ((CurrencyPriceInfoClass)this).RawAsk = Convert.ToDouble(fields[3], culture);
-                    currentBid = KcastHelperClass.CalculateCurrencyBidValue(Convert.ToDouble(fields[2], culture), Convert.ToDouble(fields[3], culture));
+                    ((CurrencyPriceInfoClass)this).RawBid = Convert.ToDouble(value[2], culture);
+                    ((CurrencyPriceInfoClass)this).RawAsk = Convert.ToDouble(value[3], culture);
+                    currentBid = KcastHelperClass.CalculateCurrencyBidValue(Convert.ToDouble(value[2], culture), Convert.ToDouble(value[3], culture));
                     // Ask is the reciprocal of the derived bid, not the feed's ask field. A bid of
                     // 1.25 gives an ask of 0.8. A bid of 0 gives positive infinity, because double
                     // division does not throw.
                     currentAsk = 1 / currentBid;
-                    change = Convert.ToDouble(fields[4], culture);
-                    percentChange = Convert.ToDouble(fields[5], culture);
+                    change = Convert.ToDouble(value[4], culture);
+                    percentChange = Convert.ToDouble(value[5], culture);
                     break;
             }
             // Determines the Change State via Percent Change
